@@ -71,7 +71,7 @@ namespace Quarazo
             sw.WriteLine(comboBoxLambdaType.SelectedIndex);
             sw.WriteLine(comboBoxReducer.SelectedIndex);
             sw.WriteLine(comboBoxRail.SelectedIndex);
-            sw.WriteLine(comboBoxTempS.SelectedIndex);
+            sw.WriteLine(Curr_Sensor);
             for (int i = 2; i < 7; i++)
             {
                 sw.WriteLine(Cmd22[i]);

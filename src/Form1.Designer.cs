@@ -872,6 +872,7 @@ namespace Quarazo
             this.comboBoxCyl.Location = new System.Drawing.Point(170, 25);
             this.comboBoxCyl.Name = "comboBoxCyl";
             this.comboBoxCyl.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxCyl.SelectedIndexChanged += new System.EventHandler(this.comboBoxCyl_SelectedIndexChanged);
             // 
             // labelPower
             // 
@@ -892,6 +893,7 @@ namespace Quarazo
             this.comboBoxPower.Location = new System.Drawing.Point(170, 57);
             this.comboBoxPower.Name = "comboBoxPower";
             this.comboBoxPower.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxPower.SelectedIndexChanged += new System.EventHandler(this.comboBoxPower_SelectedIndexChanged);
             // 
             // labelTempSens
             // 
@@ -915,6 +917,7 @@ namespace Quarazo
             this.comboBoxTempS.Location = new System.Drawing.Point(170, 89);
             this.comboBoxTempS.Name = "comboBoxTempS";
             this.comboBoxTempS.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxTempS.SelectedIndexChanged += new System.EventHandler(this.comboBoxTempS_SelectedIndexChanged);
             // 
             // labelFuelType
             // 
@@ -932,6 +935,7 @@ namespace Quarazo
             this.comboBoxFuelType.Location = new System.Drawing.Point(170, 121);
             this.comboBoxFuelType.Name = "comboBoxFuelType";
             this.comboBoxFuelType.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxFuelType.SelectedIndexChanged += new System.EventHandler(this.comboBoxFuelType_SelectedIndexChanged);
             // 
             // labelLambdaType
             // 
@@ -953,6 +957,7 @@ namespace Quarazo
             this.comboBoxLambdaType.Location = new System.Drawing.Point(170, 153);
             this.comboBoxLambdaType.Name = "comboBoxLambdaType";
             this.comboBoxLambdaType.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxLambdaType.SelectedIndexChanged += new System.EventHandler(this.comboBoxLambdaType_SelectedIndexChanged);
             // 
             // checkBoxRPM2
             // 
@@ -960,6 +965,7 @@ namespace Quarazo
             this.checkBoxRPM2.Name = "checkBoxRPM2";
             this.checkBoxRPM2.Size = new System.Drawing.Size(300, 24);
             this.checkBoxRPM2.Text = "RPM / 2";
+            this.checkBoxRPM2.CheckedChanged += new System.EventHandler(this.checkBoxRPM2_CheckedChanged);
             // 
             // checkBoxFG
             // 
@@ -967,6 +973,7 @@ namespace Quarazo
             this.checkBoxFG.Name = "checkBoxFG";
             this.checkBoxFG.Size = new System.Drawing.Size(300, 24);
             this.checkBoxFG.Visible = false;
+            this.checkBoxFG.CheckedChanged += new System.EventHandler(this.checkBoxFG_CheckedChanged);
             // 
             // groupBox12
             // 
@@ -985,6 +992,7 @@ namespace Quarazo
             this.buttonDcoldM.Name = "buttonDcoldM";
             this.buttonDcoldM.Size = new System.Drawing.Size(28, 28);
             this.buttonDcoldM.Text = "-";
+            this.buttonDcoldM.Click += new System.EventHandler(this.buttonDcoldM_Click);
             // 
             // trackBarDcold
             // 
@@ -994,6 +1002,8 @@ namespace Quarazo
             this.trackBarDcold.Name = "trackBarDcold";
             this.trackBarDcold.Size = new System.Drawing.Size(270, 45);
             this.trackBarDcold.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarDcold.Value = 1;
+            this.trackBarDcold.ValueChanged += new System.EventHandler(this.trackBarDcold_ValueChanged);
             // 
             // buttonDcoldP
             // 
@@ -1001,6 +1011,7 @@ namespace Quarazo
             this.buttonDcoldP.Name = "buttonDcoldP";
             this.buttonDcoldP.Size = new System.Drawing.Size(28, 28);
             this.buttonDcoldP.Text = "+";
+            this.buttonDcoldP.Click += new System.EventHandler(this.buttonDcoldP_Click);
             // 
             // labelDcold
             // 
@@ -1026,6 +1037,7 @@ namespace Quarazo
             this.buttonDwarmM.Name = "buttonDwarmM";
             this.buttonDwarmM.Size = new System.Drawing.Size(28, 28);
             this.buttonDwarmM.Text = "-";
+            this.buttonDwarmM.Click += new System.EventHandler(this.buttonDwarmM_Click);
             // 
             // trackBarDwarm
             // 
@@ -1035,6 +1047,8 @@ namespace Quarazo
             this.trackBarDwarm.Name = "trackBarDwarm";
             this.trackBarDwarm.Size = new System.Drawing.Size(270, 45);
             this.trackBarDwarm.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarDwarm.Value = 1;
+            this.trackBarDwarm.ValueChanged += new System.EventHandler(this.trackBarDwarm_ValueChanged);
             // 
             // buttonDwarmP
             // 
@@ -1042,6 +1056,7 @@ namespace Quarazo
             this.buttonDwarmP.Name = "buttonDwarmP";
             this.buttonDwarmP.Size = new System.Drawing.Size(28, 28);
             this.buttonDwarmP.Text = "+";
+            this.buttonDwarmP.Click += new System.EventHandler(this.buttonDwarmP_Click);
             // 
             // labelDwarm
             // 
@@ -1067,6 +1082,7 @@ namespace Quarazo
             this.buttonPressPrM.Name = "buttonPressPrM";
             this.buttonPressPrM.Size = new System.Drawing.Size(28, 28);
             this.buttonPressPrM.Text = "-";
+            this.buttonPressPrM.Click += new System.EventHandler(this.buttonPressPrM_Click);
             // 
             // trackBarPressSwitch
             // 
@@ -1076,6 +1092,8 @@ namespace Quarazo
             this.trackBarPressSwitch.Name = "trackBarPressSwitch";
             this.trackBarPressSwitch.Size = new System.Drawing.Size(270, 45);
             this.trackBarPressSwitch.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarPressSwitch.Value = 1;
+            this.trackBarPressSwitch.ValueChanged += new System.EventHandler(this.trackBarPressSwitch_ValueChanged);
             // 
             // buttonPressPrP
             // 
@@ -1083,6 +1101,7 @@ namespace Quarazo
             this.buttonPressPrP.Name = "buttonPressPrP";
             this.buttonPressPrP.Size = new System.Drawing.Size(28, 28);
             this.buttonPressPrP.Text = "+";
+            this.buttonPressPrP.Click += new System.EventHandler(this.buttonPressPrP_Click);
             // 
             // labelPressPr
             // 
@@ -1108,6 +1127,7 @@ namespace Quarazo
             this.buttonTempPrM.Name = "buttonTempPrM";
             this.buttonTempPrM.Size = new System.Drawing.Size(28, 28);
             this.buttonTempPrM.Text = "-";
+            this.buttonTempPrM.Click += new System.EventHandler(this.buttonTempPrM_Click);
             // 
             // trackBarTempSwitch
             // 
@@ -1117,6 +1137,7 @@ namespace Quarazo
             this.trackBarTempSwitch.Name = "trackBarTempSwitch";
             this.trackBarTempSwitch.Size = new System.Drawing.Size(270, 45);
             this.trackBarTempSwitch.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarTempSwitch.ValueChanged += new System.EventHandler(this.trackBarTempSwitch_ValueChanged);
             // 
             // buttonTempPrP
             // 
@@ -1124,6 +1145,7 @@ namespace Quarazo
             this.buttonTempPrP.Name = "buttonTempPrP";
             this.buttonTempPrP.Size = new System.Drawing.Size(28, 28);
             this.buttonTempPrP.Text = "+";
+            this.buttonTempPrP.Click += new System.EventHandler(this.buttonTempPrP_Click);
             // 
             // labelTempPr
             // 
@@ -1150,6 +1172,7 @@ namespace Quarazo
             this.buttonRPMGtoPM.Name = "buttonRPMGtoPM";
             this.buttonRPMGtoPM.Size = new System.Drawing.Size(28, 28);
             this.buttonRPMGtoPM.Text = "-";
+            this.buttonRPMGtoPM.Click += new System.EventHandler(this.buttonRPMGtoPM_Click);
             // 
             // trackBarRPMGtoP
             // 
@@ -1159,6 +1182,8 @@ namespace Quarazo
             this.trackBarRPMGtoP.Name = "trackBarRPMGtoP";
             this.trackBarRPMGtoP.Size = new System.Drawing.Size(270, 45);
             this.trackBarRPMGtoP.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarRPMGtoP.Value = 20;
+            this.trackBarRPMGtoP.ValueChanged += new System.EventHandler(this.trackBarRPMGtoP_ValueChanged);
             // 
             // buttonRPMGtoPP
             // 
@@ -1166,6 +1191,7 @@ namespace Quarazo
             this.buttonRPMGtoPP.Name = "buttonRPMGtoPP";
             this.buttonRPMGtoPP.Size = new System.Drawing.Size(28, 28);
             this.buttonRPMGtoPP.Text = "+";
+            this.buttonRPMGtoPP.Click += new System.EventHandler(this.buttonRPMGtoPP_Click);
             // 
             // labelRPMGtoP
             // 
@@ -1192,6 +1218,7 @@ namespace Quarazo
             this.buttonRPMPtoGM.Name = "buttonRPMPtoGM";
             this.buttonRPMPtoGM.Size = new System.Drawing.Size(28, 28);
             this.buttonRPMPtoGM.Text = "-";
+            this.buttonRPMPtoGM.Click += new System.EventHandler(this.buttonRPMPtoGM_Click);
             // 
             // trackBarRPMPtoG
             // 
@@ -1201,6 +1228,8 @@ namespace Quarazo
             this.trackBarRPMPtoG.Name = "trackBarRPMPtoG";
             this.trackBarRPMPtoG.Size = new System.Drawing.Size(270, 45);
             this.trackBarRPMPtoG.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarRPMPtoG.Value = 10;
+            this.trackBarRPMPtoG.ValueChanged += new System.EventHandler(this.trackBarRPMPtoG_ValueChanged);
             // 
             // buttonRPMPtoGP
             // 
@@ -1208,6 +1237,7 @@ namespace Quarazo
             this.buttonRPMPtoGP.Name = "buttonRPMPtoGP";
             this.buttonRPMPtoGP.Size = new System.Drawing.Size(28, 28);
             this.buttonRPMPtoGP.Text = "+";
+            this.buttonRPMPtoGP.Click += new System.EventHandler(this.buttonRPMPtoGP_Click);
             // 
             // labelRPMPtoG
             // 
@@ -1230,6 +1260,7 @@ namespace Quarazo
             this.checkBoxTogether.Location = new System.Drawing.Point(10, 32);
             this.checkBoxTogether.Name = "checkBoxTogether";
             this.checkBoxTogether.Size = new System.Drawing.Size(400, 24);
+            this.checkBoxTogether.CheckedChanged += new System.EventHandler(this.checkBoxTogether_CheckedChanged);
             // 
             // groupBoxPPH
             // 
@@ -1245,6 +1276,7 @@ namespace Quarazo
             this.numericUpDownPPH.Maximum = new decimal(new int[] { 8, 0, 0, 0 });
             this.numericUpDownPPH.Name = "numericUpDownPPH";
             this.numericUpDownPPH.Size = new System.Drawing.Size(80, 20);
+            this.numericUpDownPPH.ValueChanged += new System.EventHandler(this.numericUpDownPPH_ValueChanged);
             // 
             // groupBox9
             // 
@@ -1425,6 +1457,7 @@ namespace Quarazo
             this.checkBoxUseMAP.Location = new System.Drawing.Point(5, 438);
             this.checkBoxUseMAP.Name = "checkBoxUseMAP";
             this.checkBoxUseMAP.Size = new System.Drawing.Size(180, 40);
+            this.checkBoxUseMAP.CheckedChanged += new System.EventHandler(this.checkBoxUseMAP_CheckedChanged);
             // 
             // buttonRecordMAP
             // 
@@ -1623,6 +1656,7 @@ namespace Quarazo
             this.comboBoxReducer.Location = new System.Drawing.Point(150, 175);
             this.comboBoxReducer.Name = "comboBoxReducer";
             this.comboBoxReducer.Size = new System.Drawing.Size(260, 21);
+            this.comboBoxReducer.SelectedIndexChanged += new System.EventHandler(this.comboBoxReducer_SelectedIndexChanged);
             // 
             // labelRail
             // 
@@ -1640,6 +1674,7 @@ namespace Quarazo
             this.comboBoxRail.Location = new System.Drawing.Point(150, 205);
             this.comboBoxRail.Name = "comboBoxRail";
             this.comboBoxRail.Size = new System.Drawing.Size(260, 21);
+            this.comboBoxRail.SelectedIndexChanged += new System.EventHandler(this.comboBoxRail_SelectedIndexChanged);
             // 
             // textBoxAddInfoA
             // 
@@ -1787,6 +1822,7 @@ namespace Quarazo
             this.buttonSecPPHM.Name = "buttonSecPPHM";
             this.buttonSecPPHM.Size = new System.Drawing.Size(28, 28);
             this.buttonSecPPHM.Text = "-";
+            this.buttonSecPPHM.Click += new System.EventHandler(this.buttonSecPPHM_Click);
             // 
             // trackBarSecPPH
             // 
@@ -1796,6 +1832,7 @@ namespace Quarazo
             this.trackBarSecPPH.Name = "trackBarSecPPH";
             this.trackBarSecPPH.Size = new System.Drawing.Size(270, 45);
             this.trackBarSecPPH.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarSecPPH.ValueChanged += new System.EventHandler(this.trackBarSecPPH_ValueChanged);
             // 
             // buttonSecPPHP
             // 
@@ -1803,6 +1840,7 @@ namespace Quarazo
             this.buttonSecPPHP.Name = "buttonSecPPHP";
             this.buttonSecPPHP.Size = new System.Drawing.Size(28, 28);
             this.buttonSecPPHP.Text = "+";
+            this.buttonSecPPHP.Click += new System.EventHandler(this.buttonSecPPHP_Click);
             // 
             // labelSecPPH
             // 
@@ -1839,6 +1877,7 @@ namespace Quarazo
             this.trackBarMilSecPPH.Name = "trackBarMilSecPPH";
             this.trackBarMilSecPPH.Size = new System.Drawing.Size(270, 45);
             this.trackBarMilSecPPH.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarMilSecPPH.ValueChanged += new System.EventHandler(this.trackBarMilSecPPH_ValueChanged);
             // 
             // buttonMilSecPPHP
             // 
@@ -1874,6 +1913,7 @@ namespace Quarazo
             this.comboBoxPressureSensor.Location = new System.Drawing.Point(10, 32);
             this.comboBoxPressureSensor.Name = "comboBoxPressureSensor";
             this.comboBoxPressureSensor.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxPressureSensor.SelectedIndexChanged += new System.EventHandler(this.comboBoxPressureSensor_SelectedIndexChanged);
             // 
             // groupBoxStartPulse
             // 
@@ -1903,6 +1943,7 @@ namespace Quarazo
             this.trackBarStartPulse.Name = "trackBarStartPulse";
             this.trackBarStartPulse.Size = new System.Drawing.Size(270, 45);
             this.trackBarStartPulse.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarStartPulse.Value = 39;
             this.trackBarStartPulse.ValueChanged += new System.EventHandler(this.trackBarStartPulse_ValueChanged);
             // 
             // buttonStartPulseP
@@ -1948,6 +1989,7 @@ namespace Quarazo
             this.trackBarTimeCyl.Name = "trackBarTimeCyl";
             this.trackBarTimeCyl.Size = new System.Drawing.Size(270, 45);
             this.trackBarTimeCyl.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarTimeCyl.Value = 1;
             this.trackBarTimeCyl.ValueChanged += new System.EventHandler(this.trackBarTimeCyl_ValueChanged);
             // 
             // buttonTimeCylP
@@ -2038,6 +2080,7 @@ namespace Quarazo
             this.trackBarPWM.Name = "trackBarPWM";
             this.trackBarPWM.Size = new System.Drawing.Size(270, 45);
             this.trackBarPWM.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarPWM.Value = 3;
             this.trackBarPWM.ValueChanged += new System.EventHandler(this.trackBarPWM_ValueChanged);
             // 
             // buttonPWMP
@@ -2107,6 +2150,7 @@ namespace Quarazo
             this.comboBoxSensorLevel.Location = new System.Drawing.Point(160, 25);
             this.comboBoxSensorLevel.Name = "comboBoxSensorLevel";
             this.comboBoxSensorLevel.Size = new System.Drawing.Size(220, 21);
+            this.comboBoxSensorLevel.SelectedIndexChanged += new System.EventHandler(this.comboBoxSensorLevel_SelectedIndexChanged);
             // 
             // labelReserve
             // 
@@ -2121,6 +2165,7 @@ namespace Quarazo
             this.trackBarReserve.Name = "trackBarReserve";
             this.trackBarReserve.Size = new System.Drawing.Size(400, 45);
             this.trackBarReserve.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarReserve.ValueChanged += new System.EventHandler(this.trackBarLevel_ValueChanged);
             // 
             // labelReserveShow
             // 
@@ -2143,6 +2188,7 @@ namespace Quarazo
             this.trackBarOneFour.Name = "trackBarOneFour";
             this.trackBarOneFour.Size = new System.Drawing.Size(400, 45);
             this.trackBarOneFour.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarOneFour.ValueChanged += new System.EventHandler(this.trackBarLevel_ValueChanged);
             // 
             // labelOneFourShow
             // 
@@ -2165,6 +2211,7 @@ namespace Quarazo
             this.trackBarTwoFour.Name = "trackBarTwoFour";
             this.trackBarTwoFour.Size = new System.Drawing.Size(400, 45);
             this.trackBarTwoFour.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarTwoFour.ValueChanged += new System.EventHandler(this.trackBarLevel_ValueChanged);
             // 
             // labelTwoFourShow
             // 
@@ -2187,6 +2234,7 @@ namespace Quarazo
             this.trackBarThreeFour.Name = "trackBarThreeFour";
             this.trackBarThreeFour.Size = new System.Drawing.Size(400, 45);
             this.trackBarThreeFour.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarThreeFour.ValueChanged += new System.EventHandler(this.trackBarLevel_ValueChanged);
             // 
             // labelThreeFourShow
             // 

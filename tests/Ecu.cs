@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -18,20 +19,58 @@ namespace Quarazo.Tests
         {
         }
 
-        Ecu(string peer)
+        Ecu(string peer, string endLink = null)
         {
             socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + Port + ",raw,echo=0 " + peer) { UseShellExecute = false });
             for (int i = 0; i < 50 && !File.Exists(Port); i++) Thread.Sleep(100);
             Thread.Sleep(300);
+            if (endLink != null) Listen(endLink);
         }
 
-        /// <summary>A wire to the program's port; the test reads and writes its other end.</summary>
-        public static Ecu Wire(out FileStream other)
+        FileStream end;
+        readonly List<byte> received = new List<byte>();
+
+        /// <summary>A bare wire to the program's port; the test reads and writes its other end.</summary>
+        public static Ecu Wire()
         {
-            string end = Path.Combine(Path.GetTempPath(), "quarazo-wire");
-            Ecu wire = new Ecu("PTY,link=" + end + ",raw,echo=0");
-            other = new FileStream(end, FileMode.Open, FileAccess.ReadWrite);
-            return wire;
+            string endLink = Path.Combine(Path.GetTempPath(), "quarazo-wire");
+            return new Ecu("PTY,link=" + endLink + ",raw,echo=0", endLink);
+        }
+
+        void Listen(string endLink)
+        {
+            end = new FileStream(endLink, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            new Thread(() =>
+            {
+                byte[] buffer = new byte[256];
+                int n;
+                try
+                {
+                    while ((n = end.Read(buffer, 0, buffer.Length)) > 0)
+                        lock (received) for (int i = 0; i < n; i++) received.Add(buffer[i]);
+                }
+                catch (IOException) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>What the program sent since the last call.</summary>
+        public byte[] Take()
+        {
+            Thread.Sleep(200);
+            lock (received)
+            {
+                byte[] bytes = received.ToArray();
+                received.Clear();
+                return bytes;
+            }
+        }
+
+        /// <summary>Sends raw bytes to the program, as the ECU would.</summary>
+        public void Send(params byte[] bytes)
+        {
+            end.Write(bytes, 0, bytes.Length);
+            end.Flush();
+            Thread.Sleep(200);
         }
 
         static string Top
@@ -52,6 +91,7 @@ namespace Quarazo.Tests
 
         public void Dispose()
         {
+            if (end != null) end.Dispose();
             Pause(false);
             Process.Start("pkill", "-P " + socat.Id).WaitForExit();
             socat.Kill();

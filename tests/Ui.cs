@@ -17,13 +17,40 @@ namespace Quarazo.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        static readonly List<string> shown = new List<string>();
+        static DialogResult answer = DialogResult.OK;
+
+        /// <summary>
+        /// Runs a test's body on a UI thread. Every message box that shows meanwhile is answered;
+        /// one that no Dialogs call of the test expected fails the test.
+        /// </summary>
         public static void Run(Action body)
         {
             Exception error = null;
             Thread thread = new Thread(() =>
             {
-                try { body(); }
+                shown.Clear();
+                System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 50 };
+                watcher.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                        {
+                            shown.Add(Get<string>(open, "msgbox_text"));
+                            open.DialogResult = answer;
+                            break;
+                        }
+                    }
+                };
+                watcher.Start();
+                try
+                {
+                    body();
+                    if (shown.Count > 0) throw new Xunit.Sdk.XunitException("Unexpected message: " + string.Join(" | ", shown));
+                }
                 catch (Exception e) { error = e; }
+                finally { watcher.Dispose(); }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -45,6 +72,22 @@ namespace Quarazo.Tests
             return form;
         }
 
+        /// <summary>
+        /// Lets the program connect to the ECU stand-in and read it: settings, hidden groups and
+        /// the MAP, column by column.
+        /// </summary>
+        public static void Connect(Form1 form)
+        {
+            Tick(form, 30);
+        }
+
+        /// <summary>Reads the ECU again, as the program does after the link was lost.</summary>
+        public static void Reread(Form1 form)
+        {
+            Set(form, "FL_Connected", false);
+            Tick(form, 30);
+        }
+
         public static void Stop(Form1 form)
         {
             form.Close();
@@ -64,7 +107,15 @@ namespace Quarazo.Tests
 
         static FieldInfo Field(object target, string name)
         {
-            return target.GetType().GetField(name, All);
+            Type type = target.GetType();
+            while (type.GetField(name, All) == null) type = type.BaseType;
+            return type.GetField(name, All);
+        }
+
+        /// <summary>Whether the control itself is set visible, whatever its tab page shows.</summary>
+        public static bool Shown(Form1 form, string control)
+        {
+            return Get<bool>(Get<Control>(form, control), "is_visible");
         }
 
         public static object Call(object target, string name, params object[] args)
@@ -89,41 +140,26 @@ namespace Quarazo.Tests
         /// <summary>
         /// Runs timer1's Tick the given number of times, 100 ms apart, as the running program does.
         /// </summary>
-        public static List<string> Tick(Form1 form, int count, DialogResult answer = DialogResult.OK)
+        public static void Tick(Form1 form, int count)
         {
-            return Dialogs(() =>
+            for (int i = 0; i < count; i++)
             {
-                for (int i = 0; i < count; i++)
-                {
-                    Call(form, "timer1_Tick", null, EventArgs.Empty);
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                }
-            }, answer);
+                Call(form, "timer1_Tick", null, EventArgs.Empty);
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
         }
 
         /// <summary>
-        /// Runs the action and answers every message box that it shows; returns their texts.
+        /// Runs the action, answering the message boxes that it shows; returns their texts.
         /// </summary>
-        public static List<string> Dialogs(Action action, DialogResult answer = DialogResult.OK)
+        public static List<string> Dialogs(Action action, DialogResult reply = DialogResult.OK)
         {
-            List<string> texts = new List<string>();
-            System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 50 };
-            watcher.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
-                    {
-                        texts.Add(Get<string>(open, "msgbox_text"));
-                        open.DialogResult = answer;
-                        break;
-                    }
-                }
-            };
-            watcher.Start();
+            answer = reply;
             try { action(); }
-            finally { watcher.Stop(); watcher.Dispose(); }
+            finally { answer = DialogResult.OK; }
+            List<string> texts = new List<string>(shown);
+            shown.Clear();
             return texts;
         }
     }

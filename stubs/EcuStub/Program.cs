@@ -22,7 +22,7 @@ namespace EcuStub
         static int fuel;              // 0 petrol, 1 waiting, 3 gas
         static DateTime gasAt;
         static byte tempSwitch = 68, sensor = 2, cylinders = 0x0F, valve = 1, firing = 1;
-        const byte IdealKoef = 76;    // 1.60: the coefficient that makes gas match petrol
+        const byte IdealKoef = 77;    // 1.60 (as the program sends it): gas matches petrol
         const int PetrolBase = 104;   // petrol time on petrol, slot 5
 
         static void Main()
@@ -32,7 +32,7 @@ namespace EcuStub
             for (int i = 0; i < 16; i++) mem[32 + i] = 0x33;
             mem[50] = 10; mem[51] = 5; mem[59] = 40;        // Dcold, Dwarm, pressure switch
             for (int i = 0; i < 16; i++)
-                for (int j = 0; j < 12; j++) map[i, j] = 0x33;
+                for (int j = 0; j < 12; j++) map[i, j] = (byte)(0x30 + i + j);
             Store(0x17, 2); Store(0x1B, 1); Store(0x1C, 1); Store(0x1D, 0xFF, 0xFF); Store(0x1E, 1);
             Store(0x20, 30); Store(0x21, 40); Store(0x22, 1, 19, 42, 67, 84); Store(0x23, 1);
             Store(0x24, 0x06, 0x1A); Store(0x25, 3); Store(0x26, 74); Store(0x27, 127); Store(0x28, 50); Store(0x29, 25);
