@@ -566,6 +566,7 @@ namespace Quarazo
             this.roundButtonPetrol.RecessDepth = 4;
             this.roundButtonPetrol.Size = new System.Drawing.Size(62, 62);
             this.roundButtonPetrol.UseVisualStyleBackColor = false;
+            this.roundButtonPetrol.Click += new System.EventHandler(this.roundButtonPetrol_Click);
             // 
             // roundButtonGAS
             // 
@@ -579,6 +580,7 @@ namespace Quarazo
             this.roundButtonGAS.RecessDepth = 4;
             this.roundButtonGAS.Size = new System.Drawing.Size(62, 62);
             this.roundButtonGAS.UseVisualStyleBackColor = false;
+            this.roundButtonGAS.Click += new System.EventHandler(this.roundButtonGAS_Click);
             // 
             // roundButtonFGAS
             // 
@@ -592,6 +594,7 @@ namespace Quarazo
             this.roundButtonFGAS.RecessDepth = 4;
             this.roundButtonFGAS.Size = new System.Drawing.Size(62, 62);
             this.roundButtonFGAS.UseVisualStyleBackColor = false;
+            this.roundButtonFGAS.Click += new System.EventHandler(this.roundButtonFGAS_Click);
             // 
             // roundButtonDefault
             // 
@@ -605,6 +608,7 @@ namespace Quarazo
             this.roundButtonDefault.RecessDepth = 4;
             this.roundButtonDefault.Size = new System.Drawing.Size(86, 86);
             this.roundButtonDefault.UseVisualStyleBackColor = false;
+            this.roundButtonDefault.Click += new System.EventHandler(this.roundButtonDefault_Click);
             // 
             // roundButtonCOMLang
             // 
@@ -1311,12 +1315,14 @@ namespace Quarazo
             this.buttonSAutoTuning.Location = new System.Drawing.Point(10, 250);
             this.buttonSAutoTuning.Name = "buttonSAutoTuning";
             this.buttonSAutoTuning.Size = new System.Drawing.Size(200, 36);
+            this.buttonSAutoTuning.Click += new System.EventHandler(this.buttonSAutoTuning_Click);
             // 
             // buttonSave2
             // 
             this.buttonSave2.Location = new System.Drawing.Point(220, 250);
             this.buttonSave2.Name = "buttonSave2";
             this.buttonSave2.Size = new System.Drawing.Size(200, 36);
+            this.buttonSave2.Click += new System.EventHandler(this.buttonSave_Click);
             // 
             // groupBox11
             // 
@@ -1332,12 +1338,14 @@ namespace Quarazo
             this.checkedListBox3.Location = new System.Drawing.Point(8, 20);
             this.checkedListBox3.Name = "checkedListBox3";
             this.checkedListBox3.Size = new System.Drawing.Size(184, 70);
+            this.checkedListBox3.SelectedIndexChanged += new System.EventHandler(this.checkedListBox_SelectedIndexChanged);
             // 
             // checkBoxHandTune
             // 
             this.checkBoxHandTune.Location = new System.Drawing.Point(450, 120);
             this.checkBoxHandTune.Name = "checkBoxHandTune";
             this.checkBoxHandTune.Size = new System.Drawing.Size(300, 24);
+            this.checkBoxHandTune.CheckedChanged += new System.EventHandler(this.checkBoxHandTune_CheckedChanged);
             // 
             // labelPTonP
             // 
@@ -1372,6 +1380,7 @@ namespace Quarazo
             this.buttonKoefM.Name = "buttonKoefM";
             this.buttonKoefM.Size = new System.Drawing.Size(28, 28);
             this.buttonKoefM.Text = "-";
+            this.buttonKoefM.Click += new System.EventHandler(this.buttonKoefM_Click);
             // 
             // trackBarKoef
             // 
@@ -1381,6 +1390,7 @@ namespace Quarazo
             this.trackBarKoef.Name = "trackBarKoef";
             this.trackBarKoef.Size = new System.Drawing.Size(300, 45);
             this.trackBarKoef.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trackBarKoef.ValueChanged += new System.EventHandler(this.trackBarKoef_ValueChanged);
             // 
             // buttonKoefP
             // 
@@ -1389,12 +1399,14 @@ namespace Quarazo
             this.buttonKoefP.Name = "buttonKoefP";
             this.buttonKoefP.Size = new System.Drawing.Size(28, 28);
             this.buttonKoefP.Text = "+";
+            this.buttonKoefP.Click += new System.EventHandler(this.buttonKoefP_Click);
             // 
             // buttonSaveHT
             // 
             this.buttonSaveHT.Location = new System.Drawing.Point(450, 300);
             this.buttonSaveHT.Name = "buttonSaveHT";
             this.buttonSaveHT.Size = new System.Drawing.Size(200, 36);
+            this.buttonSaveHT.Click += new System.EventHandler(this.buttonSave_Click);
             // 
             // pictureBoxGraph
             // 
@@ -1418,12 +1430,14 @@ namespace Quarazo
             this.checkedListBox4.Location = new System.Drawing.Point(8, 20);
             this.checkedListBox4.Name = "checkedListBox4";
             this.checkedListBox4.Size = new System.Drawing.Size(184, 70);
+            this.checkedListBox4.SelectedIndexChanged += new System.EventHandler(this.checkedListBox_SelectedIndexChanged);
             // 
             // buttonSave
             // 
             this.buttonSave.Location = new System.Drawing.Point(640, 300);
             this.buttonSave.Name = "buttonSave";
             this.buttonSave.Size = new System.Drawing.Size(160, 36);
+            this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
             // 
             // dataGridView1
             // 
@@ -1451,6 +1465,8 @@ namespace Quarazo
             this.dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.dataGridView1.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.dataGridView1.Size = new System.Drawing.Size(870, 425);
+            this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
+            this.dataGridView1.Paint += new System.Windows.Forms.PaintEventHandler(this.dataGridView1_Paint);
             // 
             // checkBoxUseMAP
             // 
@@ -1464,12 +1480,14 @@ namespace Quarazo
             this.buttonRecordMAP.Location = new System.Drawing.Point(200, 440);
             this.buttonRecordMAP.Name = "buttonRecordMAP";
             this.buttonRecordMAP.Size = new System.Drawing.Size(150, 36);
+            this.buttonRecordMAP.Click += new System.EventHandler(this.buttonRecordMAP_Click);
             // 
             // buttonCalculateMAP
             // 
             this.buttonCalculateMAP.Location = new System.Drawing.Point(360, 440);
             this.buttonCalculateMAP.Name = "buttonCalculateMAP";
             this.buttonCalculateMAP.Size = new System.Drawing.Size(150, 36);
+            this.buttonCalculateMAP.Click += new System.EventHandler(this.buttonCalculateMAP_Click);
             // 
             // groupBox14
             // 
@@ -1506,6 +1524,7 @@ namespace Quarazo
             this.roundButtonGASValve.RecessDepth = 4;
             this.roundButtonGASValve.Size = new System.Drawing.Size(80, 80);
             this.roundButtonGASValve.UseVisualStyleBackColor = false;
+            this.roundButtonGASValve.Click += new System.EventHandler(this.roundButtonGASValve_Click);
             // 
             // groupBoxAutoData
             // 
