@@ -94,7 +94,9 @@ namespace Quarazo.Tests
             if (end != null) end.Dispose();
             Pause(false);
             Process.Start("pkill", "-P " + socat.Id).WaitForExit();
-            socat.Kill();
+            try { socat.Kill(); }
+            catch (InvalidOperationException) { }                    // socat ended with its child
+            catch (System.ComponentModel.Win32Exception) { }
             socat.WaitForExit();
             for (int i = 0; i < 50 && File.Exists(Port); i++) Thread.Sleep(50);
         }

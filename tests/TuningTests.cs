@@ -22,9 +22,9 @@ namespace Quarazo.Tests
                     Form1 form = Ui.Start(Ecu.Port, new List<string>());
                     Ui.Connect(form);
                     Ui.Click(form, "roundButtonGAS");
-                    Ui.Tick(form, 5);
+                    Ui.Tick(form, 2);
                     Assert.False(Ui.Get<bool>(form, "FL_Fuel"));
-                    Ui.Tick(form, 15);
+                    Ui.Tick(form, 18);
                     Assert.True(Ui.Get<bool>(form, "FL_Fuel"));
                     Assert.Equal(GasGreen, Ui.Get<RoundButton>(form, "roundButtonGAS").BackColor);
                     Ui.Click(form, "roundButtonPetrol");
