@@ -48,13 +48,7 @@ namespace Quarazo
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            // The coefficient block, as the first frame of buttonLoadECU_Click.
-            Cmd09[3] = DrivingMode;
-            for (int i = 0; i < 16; i++)
-            {
-                Cmd09[i + 4] = akoefWork[i];
-            }
-            TX_ISR(Cmd09);
+            SendKoefBlock();
         }
 
         private void checkedListBox_SelectedIndexChanged(object sender, EventArgs e)

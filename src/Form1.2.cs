@@ -614,7 +614,10 @@ namespace Quarazo
             MessageBox.Show("File is corrupted");
         }
 
-        void buttonLoadECU_Click(object sender, EventArgs e)
+        /// <summary>
+        /// The coefficient block, also sent alone by the Save buttons.
+        /// </summary>
+        private void SendKoefBlock()
         {
             // The first frame carries the driving mode in byte 3 and the 16 working coefficients
             // in bytes 4-19.
@@ -624,8 +627,14 @@ namespace Quarazo
                 Cmd09[i + 4] = akoefWork[i];
             }
             TX_ISR(Cmd09);
-            FL_Load = true;
-            TimeOutLoad = 20;
+        }
+
+        /// <summary>
+        /// The settings frame (RPM2, fuel, power, cylinders, lambda type, reducer, rail), also
+        /// sent alone by the setup controls.
+        /// </summary>
+        private void SendSetup()
+        {
             // The same buffer is reused for the settings frame: header bytes 1-2 become 8 and 7,
             // and bytes 3-9 carry the settings. Bytes 10-19 still hold coefficients 6-15 from the
             // first frame.
@@ -645,6 +654,14 @@ namespace Quarazo
             // coefficient-frame layout again.
             Cmd09[1] = 18;
             Cmd09[2] = 31;
+        }
+
+        void buttonLoadECU_Click(object sender, EventArgs e)
+        {
+            SendKoefBlock();
+            FL_Load = true;
+            TimeOutLoad = 20;
+            SendSetup();
             Cmd10[2] = Curr_Sensor;
             TX_ISR(Cmd10);
             TX_ISR(Cmd22);

@@ -225,25 +225,5 @@ namespace Quarazo
         {
             if (!FL_DontSend_Rail) SendSetup();
         }
-
-        /// <summary>
-        /// The settings frame of buttonLoadECU_Click: Cmd09 with header 8, 7 writes RPM2, fuel,
-        /// power, cylinders, lambda type, reducer and rail; the header goes back to 18, 31.
-        /// </summary>
-        private void SendSetup()
-        {
-            Cmd09[1] = 8;
-            Cmd09[2] = 7;
-            Cmd09[3] = (byte)(checkBoxRPM2.Checked ? 1 : 0);
-            Cmd09[4] = (byte)comboBoxFuelType.SelectedIndex;
-            Cmd09[5] = (byte)comboBoxPower.SelectedIndex;
-            Cmd09[6] = (byte)comboBoxCyl.SelectedIndex;
-            Cmd09[7] = (byte)comboBoxLambdaType.SelectedIndex;
-            Cmd09[8] = (byte)comboBoxReducer.SelectedIndex;
-            Cmd09[9] = (byte)comboBoxRail.SelectedIndex;
-            TX_ISR(Cmd09);
-            Cmd09[1] = 18;
-            Cmd09[2] = 31;
-        }
     }
 }

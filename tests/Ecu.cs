@@ -65,6 +65,16 @@ namespace Quarazo.Tests
             }
         }
 
+        /// <summary>A frame as the ECU sends it: 0x55, the body with 0x55 doubled, the checksum.</summary>
+        public static byte[] Frame(params byte[] body)
+        {
+            List<byte> frame = new List<byte> { 0x55 };
+            byte sum = 0;
+            foreach (byte b in body) { sum += b; frame.Add(b); if (b == 0x55) frame.Add(b); }
+            frame.Add((byte)(~sum + 1));
+            return frame.ToArray();
+        }
+
         /// <summary>Sends raw bytes to the program, as the ECU would.</summary>
         public void Send(params byte[] bytes)
         {

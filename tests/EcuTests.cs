@@ -130,15 +130,6 @@ namespace Quarazo.Tests
             }
         }
 
-        static byte[] Frame(params byte[] body)
-        {
-            List<byte> frame = new List<byte> { 0x55 };
-            byte sum = 0;
-            foreach (byte b in body) { sum += b; frame.Add(b); if (b == 0x55) frame.Add(b); }
-            frame.Add((byte)(~sum + 1));
-            return frame.ToArray();
-        }
-
         [Fact]
         public void Frames_SyncIsDoubledChecksumIsTwosComplementBadChecksumIsDropped()
         {
@@ -155,13 +146,13 @@ namespace Quarazo.Tests
                     Assert.Equal(new byte[] { 0x55, 0x0B, 0x01, 0x9F, 0x55, 0x55 }, wire.Take());
 
                     // A doubled 0x55 arrives as one data byte.
-                    wire.Send(Frame(0x9D, 0x01, 0x55));
+                    wire.Send(Ecu.Frame(0x9D, 0x01, 0x55));
                     form.RX_ISR();
                     Assert.Equal(0x55, Ui.Get<TrackBar>(form, "trackBarOverlap").Value);
-                    wire.Send(Frame(0x8C, 0x01, 0x05));
+                    wire.Send(Ecu.Frame(0x8C, 0x01, 0x05));
                     form.RX_ISR();
                     Assert.Equal(5m, Ui.Get<NumericUpDown>(form, "numericUpDownPPH").Value);
-                    byte[] bad = Frame(0x8C, 0x01, 0x03);
+                    byte[] bad = Ecu.Frame(0x8C, 0x01, 0x03);
                     bad[bad.Length - 1]++;
                     wire.Send(bad);
                     form.RX_ISR();

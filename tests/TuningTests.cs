@@ -250,13 +250,6 @@ namespace Quarazo.Tests
             }
         }
 
-        static byte[] Frame(params byte[] body)
-        {
-            byte sum = 0;
-            foreach (byte b in body) sum += b;
-            return new byte[] { 0x55 }.Concat(body).Concat(new[] { (byte)(~sum + 1) }).ToArray();
-        }
-
         [Fact]
         public void Rules_MapColumnChainsStopAtTheLastColumn()
         {
@@ -268,20 +261,20 @@ namespace Quarazo.Tests
                     wire.Take();
                     byte[] column = new byte[17];
                     column[0] = 10;
-                    wire.Send(Frame(new byte[] { 0x8D, 17 }.Concat(column).ToArray()));
+                    wire.Send(Ecu.Frame(new byte[] { 0x8D, 17 }.Concat(column).ToArray()));
                     form.RX_ISR();
                     Assert.Equal(new byte[] { 0x55, 0x18, 0x01, 0x0B, 0xDC }, wire.Take());
                     column[0] = 11;
-                    wire.Send(Frame(new byte[] { 0x8D, 17 }.Concat(column).ToArray()));
+                    wire.Send(Ecu.Frame(new byte[] { 0x8D, 17 }.Concat(column).ToArray()));
                     form.RX_ISR();
                     Assert.Empty(wire.Take());
                     Assert.Equal("1.00", Ui.Get<DataGridView>(form, "dataGridView1").Rows[0].Cells[11].Value);
 
                     Ui.Set(form, "MaxSelColumn", (byte)5);
-                    wire.Send(Frame(0x8E, 0x01, 0x04));
+                    wire.Send(Ecu.Frame(0x8E, 0x01, 0x04));
                     form.RX_ISR();
                     Assert.Equal(new byte[] { 0x55, 0x19, 0x11, 0x05 }, wire.Take().Take(4));
-                    wire.Send(Frame(0x8E, 0x01, 0x05));
+                    wire.Send(Ecu.Frame(0x8E, 0x01, 0x05));
                     form.RX_ISR();
                     Assert.Empty(wire.Take());
                     Ui.Stop(form);
