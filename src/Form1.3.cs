@@ -554,8 +554,8 @@ namespace Quarazo
             else
             {
                // Maps the petrol injection time onto one of 16 factor slots, 16 counts per slot:
-               // InjBenzin 16 gives slot 0, 100 gives 5, and 272 or more is held at slot 15.
-               Benzin_CK = (byte)(InjBenzin/16 - 1);
+               // InjBenzin below 32 gives slot 0, 100 gives 5, and 272 or more is held at slot 15.
+               Benzin_CK = (byte)Math.Max(InjBenzin/16 - 1, 0);
 
                 if (Benzin_CK > 15)
                 {

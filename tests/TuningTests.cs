@@ -141,6 +141,11 @@ namespace Quarazo.Tests
                     Assert.Equal("OK", result.Text);
                     Assert.Equal(koef[5].Value, koef[0].Value);
                     Assert.True(koef[15].Value < koef[6].Value);
+
+                    // A petrol time under 32 counts (1.6 ms) falls in the first slot.
+                    Ui.Set(form, "InjBenzin", (short)10);
+                    form.Auto_Alg();
+                    Assert.Equal(0, Ui.Get<byte>(form, "Benzin_CK"));
                     Ui.Stop(form);
                 });
             }
