@@ -137,25 +137,28 @@ namespace Quarazo
                 saveFileDialogAD.Filter = "CNG File|*.cng";
                 saveFileDialogAD.DefaultExt = "cng";
             }
-            // The per-car subfolder is named after the automobile text, which Check_Entered has
-            // already required to be non-empty.
-            DirPath = Path.Combine(DirPath, textBoxAutomobile.Text);
-            if (!Directory.Exists(DirPath))
-            {
-                Directory.CreateDirectory(DirPath);
-            }
-            saveFileDialogAD.InitialDirectory = Path.GetFullPath(DirPath);
-            saveFileDialogAD.FileName = textBoxModel.Text + "_" + textBoxEngineType.Text;
-            // Any failure from the dialog or the write, not only a bad name, ends in this message.
+            // Any failure from the folder, the dialog or the write, not only a bad name, ends in
+            // this message.
             try
             {
+                // The per-car subfolder is named after the automobile text, which Check_Entered has
+                // already required to be non-empty.
+                DirPath = Path.Combine(DirPath, textBoxAutomobile.Text);
+                if (!Directory.Exists(DirPath))
+                {
+                    Directory.CreateDirectory(DirPath);
+                }
+                saveFileDialogAD.InitialDirectory = Path.GetFullPath(DirPath);
+                saveFileDialogAD.FileName = textBoxModel.Text + "_" + textBoxEngineType.Text;
                 if (saveFileDialogAD.ShowDialog() == DialogResult.OK)
                 {
                     // Passing false overwrites an existing file.
-                    StreamWriter sw = new StreamWriter(saveFileDialogAD.FileName, false);
-                    Write_AD(sw);
-                    sw.Flush();
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(saveFileDialogAD.FileName, false))
+                    {
+                        Write_AD(sw);
+                        sw.Flush();
+                        sw.Close();
+                    }
                 }
             }
             catch
@@ -187,19 +190,21 @@ namespace Quarazo
             {
                 if (saveFileDialogAD.ShowDialog() == DialogResult.OK)
                 {
-                    StreamWriter sw = new StreamWriter(saveFileDialogAD.FileName, false);
-                    Write_AD(sw);
-                    // The marker sits at line 69, followed by the client fields at 70-75 as read
-                    // by buttonLoadCD_Click.
-                    sw.WriteLine("ClientData");
-                    sw.WriteLine(textBoxCustomerName.Text);
-                    sw.WriteLine(textBoxCarNumber.Text);
-                    sw.WriteLine(textBoxEngineNumber.Text);
-                    sw.WriteLine(textBoxKm.Text);
-                    sw.WriteLine(dateTimePicker1.Text);
-                    sw.WriteLine(textBoxAddInfoC.Text);
-                    sw.Flush();
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(saveFileDialogAD.FileName, false))
+                    {
+                        Write_AD(sw);
+                        // The marker sits at line 69, followed by the client fields at 70-75 as
+                        // read by buttonLoadCD_Click.
+                        sw.WriteLine("ClientData");
+                        sw.WriteLine(textBoxCustomerName.Text);
+                        sw.WriteLine(textBoxCarNumber.Text);
+                        sw.WriteLine(textBoxEngineNumber.Text);
+                        sw.WriteLine(textBoxKm.Text);
+                        sw.WriteLine(dateTimePicker1.Text);
+                        sw.WriteLine(textBoxAddInfoC.Text);
+                        sw.Flush();
+                        sw.Close();
+                    }
                 }
             }
             catch
@@ -756,8 +761,8 @@ namespace Quarazo
                 numericUpDownArr[j].Value = (decimal)buff;
             }
             // Entries below Benzin_CK copy the value at Benzin_CK, which the loop above does not
-            // write. With Benzin_CK of 1 or less, nothing is copied.
-            if (Benzin_CK > 1)
+            // write. With Benzin_CK of 0, nothing is copied.
+            if (Benzin_CK > 0)
             {
                 int j = Benzin_CK;
                 do

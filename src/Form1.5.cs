@@ -286,6 +286,7 @@ namespace Quarazo
                                         {
                                             LXn = 0;
                                             LXo = 0;
+                                            pictureBoxLambda.Image.Dispose();
                                             pictureBoxLambda.Image = Resources.Lambda;
                                         }
                                         LYn = LambdaLineTemp;
@@ -301,6 +302,7 @@ namespace Quarazo
                                         Graphics Canvas = Graphics.FromImage(pictureBoxLambda.Image);
                                         Canvas.DrawLine(pen4, LXo, pictureBoxLambda.Height - LYo, LXn,
                                             pictureBoxLambda.Height - LYn);
+                                        Canvas.Dispose();
                                         LXo = LXn;
                                         LYo = LYn;
                                         pictureBoxLambda.Refresh();
@@ -714,10 +716,10 @@ namespace Quarazo
 
                                         }
 
-                                        // Byte 17 is only present in frames of 17 or more data
+                                        // Byte 17 is only present in frames of 18 or more data
                                         // bytes; older units send shorter frames. It is shown as
                                         // byte * 0.0196 V, for example 255 gives 5.0.
-                                        if (MSGLenght2 >= 17)
+                                        if (MSGLenght2 >= 18)
                                         {
                                             string ss = Convert.ToString(Math.Round(RecBufData[17] * (0.0196), 2));
                                             int le = ss.Length;
@@ -1402,12 +1404,12 @@ namespace Quarazo
                                         RPMPtoG = (ushort)(RecBufData[0] * 256);
                                         RPMPtoG += RecBufData[1];
 
-                                        // 0 or 0xFFFF is treated as period 31, which gives 756 rpm
+                                        // 0 or 0xFFFF is treated as period 3100, which gives 756 rpm
                                         // and a slider value of 7, raised to the minimum of 10.
                                         // The result is clamped to 10..31.
                                         if (RPMPtoG == 0xFFFF || RPMPtoG == 0)
                                         {
-                                            RPMPtoG = 31;
+                                            RPMPtoG = 3100;
                                         }
 
                                         RPMPtoG = (ushort)(2343750 / RPMPtoG);

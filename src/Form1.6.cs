@@ -407,6 +407,7 @@ namespace Quarazo
             }
             // The clean background is reloaded on every change so the previous curve is not drawn
             // over.
+            this.pictureBoxGraph.Image.Dispose();
             this.pictureBoxGraph.Image = Resources.Graph1;
             Graphics graphics = Graphics.FromImage(this.pictureBoxGraph.Image);
             graphics.DrawLines(this.pen3, this.aptkoef);
