@@ -13,8 +13,7 @@ namespace Quarazo
             // This steps down by 4 but never below 0. A value of 1..3 goes straight to 0.
             if (this.trackBarMilSecPPH.Value >= 4)
             {
-                TrackBar local1 = this.trackBarMilSecPPH;
-                local1.Value -= 4;
+                this.trackBarMilSecPPH.Value -= 4;
             }
             else if ((this.trackBarMilSecPPH.Value < 4) && (this.trackBarMilSecPPH.Value > 0))
             {
@@ -26,12 +25,11 @@ namespace Quarazo
         {
             // This steps up by 4 while the value is 246 or less, so the result can reach 250.
             // Values 247..249 jump straight to 250.
-            if (this.trackBarMilSecPPH.Value <= 0xf6)
+            if (this.trackBarMilSecPPH.Value <= 246)
             {
-                TrackBar local1 = this.trackBarMilSecPPH;
-                local1.Value += 4;
+                this.trackBarMilSecPPH.Value += 4;
             }
-            else if ((this.trackBarMilSecPPH.Value > 0xf6) && (this.trackBarMilSecPPH.Value < 250))
+            else if ((this.trackBarMilSecPPH.Value > 246) && (this.trackBarMilSecPPH.Value < 250))
             {
                 this.trackBarMilSecPPH.Value = 250;
             }
@@ -43,17 +41,15 @@ namespace Quarazo
             // trackBarTimeCyl_ValueChanged.
             if (this.trackBarTimeCyl.Value > 1)
             {
-                TrackBar local1 = this.trackBarTimeCyl;
-                local1.Value -= 1;
+                this.trackBarTimeCyl.Value -= 1;
             }
         }
 
         private void buttonTimeCylP_Click(object sender, EventArgs e)
         {
-            if (this.trackBarTimeCyl.Value < 0x15)
+            if (this.trackBarTimeCyl.Value < 21)
             {
-                TrackBar local1 = this.trackBarTimeCyl;
-                local1.Value += 1;
+                this.trackBarTimeCyl.Value += 1;
             }
         }
 
@@ -61,19 +57,17 @@ namespace Quarazo
         {
             // The buttons keep the value in 39..88. Example: 39 * 0.0512 gives about 2.00 ms, and
             // 88 * 0.0512 gives about 4.51 ms.
-            if (this.trackBarStartPulse.Value > 0x27)
+            if (this.trackBarStartPulse.Value > 39)
             {
-                TrackBar local1 = this.trackBarStartPulse;
-                local1.Value -= 1;
+                this.trackBarStartPulse.Value -= 1;
             }
         }
 
         private void buttonStartPulseP_Click(object sender, EventArgs e)
         {
-            if (this.trackBarStartPulse.Value < 0x58)
+            if (this.trackBarStartPulse.Value < 88)
             {
-                TrackBar local1 = this.trackBarStartPulse;
-                local1.Value += 1;
+                this.trackBarStartPulse.Value += 1;
             }
         }
 
@@ -82,17 +76,14 @@ namespace Quarazo
             // Example: if MultiplierB is 240, then (665760 - 562275) / 480 gives about 215.6. The
             // byte cast below truncates that to 215. Results outside 1..254 are dropped, so
             // nothing is sent and Multiplier keeps its old value.
-            float num = ((2774 * this.MultiplierB) - 562275) / (this.MultiplierB * 2);
-            if ((num <= 254f) && (num >= 1f))
+            float calib = ((2774 * this.MultiplierB) - 562275) / (this.MultiplierB * 2);
+            if ((calib <= 254f) && (calib >= 1f))
             {
-                this.Cmd27[2] = (byte) num;
+                this.Cmd27[2] = (byte) calib;
                 // Multiplier is 0.0627450980... when the byte is 127. Each step away from 127
                 // shifts it by about 0.0000498. Example: a byte of 215 gives -88 * 0.0000498 +
                 // 0.06275, which is about 0.05836.
-                decimal num2 = 127 - this.Cmd27[2];
-                num2 *= 0.0000497976968565203859321506M;
-                num2 += 0.0627450980392156862745098039M;
-                this.Multiplier = num2;
+                this.Multiplier = (127 - this.Cmd27[2]) * 0.0000497976968565203859321506M + 0.0627450980392156862745098039M;
                 // Multiplier is updated locally before the command goes out, whether or not the
                 // controller accepts it.
                 this.TX_ISR(this.Cmd27);
@@ -116,7 +107,7 @@ namespace Quarazo
         private void trackBarOverlap_ValueChanged(object sender, EventArgs e)
         {
             // Each step is 0.01 s, so 250 shows as "2.5 Sec".
-            this.labelOverlap.Text = Convert.ToString((decimal) (Math.Round((decimal) (this.trackBarOverlap.Value * 0.01M), 2) + 0M)) + " Sec";
+            this.labelOverlap.Text = Convert.ToString(Math.Round(this.trackBarOverlap.Value * 0.01M, 2)) + " Sec";
             this.Cmd28[2] = (byte) this.trackBarOverlap.Value;
             // Only Cmd28 is staged here, and Timer_Overlap is reloaded. No command is sent
             // directly.
@@ -127,8 +118,7 @@ namespace Quarazo
         {
             if (this.trackBarOverlap.Value > 0)
             {
-                TrackBar local1 = this.trackBarOverlap;
-                local1.Value -= 1;
+                this.trackBarOverlap.Value -= 1;
             }
         }
 
@@ -136,8 +126,7 @@ namespace Quarazo
         {
             if (this.trackBarOverlap.Value < 250)
             {
-                TrackBar local1 = this.trackBarOverlap;
-                local1.Value += 1;
+                this.trackBarOverlap.Value += 1;
             }
         }
 
@@ -145,7 +134,7 @@ namespace Quarazo
         {
             // The percentage is the value out of 62, rounded. Example: 37 gives 59.68, shown as
             // "60 %". The buttons keep the value between 3 and 37.
-            this.labelPWM.Text = Convert.ToString(decimal.Round((decimal) ((this.trackBarPWM.Value * 100M) / 62M))) + " %";
+            this.labelPWM.Text = Convert.ToString(decimal.Round(this.trackBarPWM.Value * 100M / 62M)) + " %";
             this.Cmd29[2] = (byte) this.trackBarPWM.Value;
             // Only Cmd29 is staged here, and Timer_PWM is reloaded.
             this.Timer_PWM = 10;
@@ -155,18 +144,16 @@ namespace Quarazo
         {
             if (this.trackBarPWM.Value > 3)
             {
-                TrackBar local1 = this.trackBarPWM;
-                local1.Value -= 1;
+                this.trackBarPWM.Value -= 1;
             }
         }
 
         private void buttonPWMP_Click(object sender, EventArgs e)
         {
             // The buttons cap the value at 37, which is about 60 %.
-            if (this.trackBarPWM.Value < 0x25)
+            if (this.trackBarPWM.Value < 37)
             {
-                TrackBar local1 = this.trackBarPWM;
-                local1.Value += 1;
+                this.trackBarPWM.Value += 1;
             }
         }
 
@@ -301,91 +288,90 @@ namespace Quarazo
 
         public void buttonArrInj_Click(object sender, EventArgs e)
         {
-            byte index = (byte) ((Button) sender).Tag.GetHashCode();
-            // Tag holds the button's boxed int, 0..7, and an int's hash code is its own value. XOR
-            // flips only that cylinder's bit in the last known state byte. The second state byte
-            // is sent back unchanged.
-            this.Cmd0F[2] = (byte) (this.ST1Cyl_Old ^ ((byte) (((int) 1) << index)));
+            byte index = (byte)(int)((Button)sender).Tag;
+            // Tag holds the button's index, 0..7, as a boxed int. XOR flips only that cylinder's
+            // bit in the last known state byte. The second state byte is sent back unchanged.
+            this.Cmd0F[2] = (byte)(this.ST1Cyl_Old ^ (1 << index));
             this.Cmd0F[3] = this.ST2Cyl_Old;
             this.TX_ISR(this.Cmd0F);
         }
 
         public void roundButtonArr_Click(object sender, EventArgs e)
         {
-            byte index = (byte) ((Button) sender).Tag.GetHashCode();
+            byte index = (byte)(int)((Button)sender).Tag;
             // Same toggle as buttonArrInj_Click. Tags 0..7 map to bits 0..7 of the first state
             // byte.
-            this.Cmd0F[2] = (byte) (this.ST1Cyl_Old ^ ((byte) (((int) 1) << index)));
+            this.Cmd0F[2] = (byte)(this.ST1Cyl_Old ^ (1 << index));
             this.Cmd0F[3] = this.ST2Cyl_Old;
             this.TX_ISR(this.Cmd0F);
         }
 
         private void numericUpDownArr_ValueChanged(object sender, EventArgs e)
         {
-            byte index = (byte) ((NumericUpDown) sender).Tag.GetHashCode();
+            byte index = (byte)(int)((NumericUpDown)sender).Tag;
             // The edited value is stored as the working coefficient and also under the current
             // driving mode. The other two modes are derived from it below.
             this.akoefWork[index] = this.OnetoHex(this.numericUpDownArr[index].Value);
-            this.akoefArr[this.DrivingMode, (int) index] = this.akoefWork[index];
+            this.akoefArr[this.DrivingMode, index] = this.akoefWork[index];
             // When FL_MustCalcKoef is set, the other two mode rows are recomputed through
             // ModeTable. Row 0 links modes 0 and 1, and row 1 links modes 1 and 2. Each result is
             // rounded and capped at 191 before the byte cast, so the cast never sees a value above
             // 191.
             if (this.FL_MustCalcKoef)
             {
-                double num;
+                double koef;
                 switch (this.DrivingMode)
                 {
                     case 0:
                         // Mode 0 is turned back into mode 1 by dividing by the ModeTable row 0
                         // factor. Mode 2 is then built from that mode 1 value, so a cap at 191 on
                         // mode 1 carries into mode 2.
-                        num = Math.Round((double) (this.akoefWork[(int) index] / this.ModeTable[0, (int) index]));
-                        if (num > 191.0)
+                        koef = Math.Round(this.akoefWork[index] / this.ModeTable[0, index]);
+                        if (koef > 191.0)
                         {
-                            num = 191.0;
+                            koef = 191.0;
                         }
-                        this.akoefArr[1, (int) index] = (byte) num;
-                        num = Math.Round((double) (this.akoefArr[1, (int) index] * this.ModeTable[1, (int) index]));
-                        if (num > 191.0)
+                        this.akoefArr[1, index] = (byte) koef;
+                        koef = Math.Round(this.akoefArr[1, index] * this.ModeTable[1, index]);
+                        if (koef > 191.0)
                         {
-                            num = 191.0;
+                            koef = 191.0;
                         }
-                        this.akoefArr[2, (int) index] = (byte) num;
+                        this.akoefArr[2, index] = (byte) koef;
                         break;
 
                     case 1:
                         // Mode 1 is the base here, so both other modes are scaled directly from
                         // the working value.
-                        num = Math.Round((double) (this.akoefWork[(int) index] * this.ModeTable[0, (int) index]));
-                        if (num > 191.0)
+                        koef = Math.Round(this.akoefWork[index] * this.ModeTable[0, index]);
+                        if (koef > 191.0)
                         {
-                            num = 191.0;
+                            koef = 191.0;
                         }
-                        this.akoefArr[0, (int) index] = (byte) num;
-                        num = Math.Round((double) (this.akoefWork[(int) index] * this.ModeTable[1, (int) index]));
-                        if (num > 191.0)
+                        this.akoefArr[0, index] = (byte) koef;
+                        koef = Math.Round(this.akoefWork[index] * this.ModeTable[1, index]);
+                        if (koef > 191.0)
                         {
-                            num = 191.0;
+                            koef = 191.0;
                         }
-                        this.akoefArr[2, (int) index] = (byte) num;
+                        this.akoefArr[2, index] = (byte) koef;
                         break;
 
                     case 2:
                         // This mirrors case 0. Mode 2 is divided back to mode 1 through row 1, and
                         // mode 0 is built from that result.
-                        num = Math.Round((double) (this.akoefWork[(int) index] / this.ModeTable[1, (int) index]));
-                        if (num > 191.0)
+                        koef = Math.Round(this.akoefWork[index] / this.ModeTable[1, index]);
+                        if (koef > 191.0)
                         {
-                            num = 191.0;
+                            koef = 191.0;
                         }
-                        this.akoefArr[1, (int) index] = (byte) num;
-                        num = Math.Round((double) (this.akoefArr[1, (int) index] * this.ModeTable[0, (int) index]));
-                        if (num > 191.0)
+                        this.akoefArr[1, index] = (byte) koef;
+                        koef = Math.Round(this.akoefArr[1, index] * this.ModeTable[0, index]);
+                        if (koef > 191.0)
                         {
-                            num = 191.0;
+                            koef = 191.0;
                         }
-                        this.akoefArr[0, (int) index] = (byte) num;
+                        this.akoefArr[0, index] = (byte) koef;
                         break;
                 }
             }
@@ -400,9 +386,9 @@ namespace Quarazo
             // The curve has 16 points, one per pulse-width range, spaced 20 px apart from x = 38.
             // The last point sits at x = 338. Y is 255 minus the coefficient, so larger values
             // plot higher.
-            for (int i = 0; i < 0x10; i++)
+            for (int i = 0; i < 16; i++)
             {
-                this.aptkoef[i].X = (float) (0x26 + (i * 20));
+                this.aptkoef[i].X = 38 + i * 20;
                 this.aptkoef[i].Y = 255 - this.akoefWork[i];
             }
             // The clean background is reloaded on every change so the previous curve is not drawn
@@ -417,14 +403,14 @@ namespace Quarazo
 
         private void numericUpDownArr_GotFocus(object sender, EventArgs e)
         {
-            byte index = (byte) ((NumericUpDown) sender).Tag.GetHashCode();
+            byte index = (byte)(int)((NumericUpDown)sender).Tag;
             this.numericUpDownArr[index].BackColor = Color.Yellow;
             this.numericUpDownArr[index].ForeColor = Color.Black;
         }
 
         private void numericUpDownArr_LostFocus(object sender, EventArgs e)
         {
-            byte index = (byte) ((NumericUpDown) sender).Tag.GetHashCode();
+            byte index = (byte)(int)((NumericUpDown)sender).Tag;
             this.numericUpDownArr[index].BackColor = Color.Black;
             this.numericUpDownArr[index].ForeColor = Color.Yellow;
         }
@@ -434,7 +420,7 @@ namespace Quarazo
             // Each step is 0.0512 ms. The text is cut, not rounded, to four characters. Example:
             // 39 gives 1.9968, shown as "1.99 ms". A three-character result such as "2.5" is
             // padded to "2.50".
-            string str = Convert.ToString((double) (this.trackBarStartPulse.Value * 0.0512));
+            string str = Convert.ToString(this.trackBarStartPulse.Value * 0.0512);
             this.len = str.Length;
             if (this.len > 4)
             {
@@ -454,14 +440,14 @@ namespace Quarazo
         {
             // The top step, 21, has no seconds value. It shows the language text and sends 0xff
             // instead.
-            if (this.trackBarTimeCyl.Value == 0x15)
+            if (this.trackBarTimeCyl.Value == 21)
             {
-                this.labelTimeCyl.Text = Languages[(int) SelLang, 0x5f];
+                this.labelTimeCyl.Text = Languages[SelLang, 95];
                 this.Cmd25[2] = 0xff;
             }
             else
             {
-                this.labelTimeCyl.Text = Convert.ToString(this.trackBarTimeCyl.Value + " sec");
+                this.labelTimeCyl.Text = this.trackBarTimeCyl.Value + " sec";
                 this.Cmd25[2] = (byte) this.trackBarTimeCyl.Value;
             }
             // Like the other slider handlers, this only stages the command byte and reloads its
@@ -477,17 +463,17 @@ namespace Quarazo
         private void InitializeMyComponent()
         {
             this.roundButtonArr = new RoundButton[8];
-            this.labelArr = new Label[0x10];
-            this.numericUpDownArr = new NumericUpDown[0x10];
+            this.labelArr = new Label[16];
+            this.numericUpDownArr = new NumericUpDown[16];
             this.labelArrD = new Label[5, 8];
-            this.labelMAP = new Label[7, 0x11];
+            this.labelMAP = new Label[7, 17];
             for (int j = 0; j < this.roundButtonArr.Length; j++)
             {
                 this.roundButtonArr[j] = new RoundButton();
-                this.roundButtonArr[j].Location = new Point(0x10 + (j * 50), 50);
+                this.roundButtonArr[j].Location = new Point(16 + j * 50, 50);
                 this.roundButtonArr[j].Size = new Size(50, 50);
                 this.roundButtonArr[j].TabStop = false;
-                this.roundButtonArr[j].Text = Convert.ToString((int) (j + 1));
+                this.roundButtonArr[j].Text = Convert.ToString(j + 1);
                 this.roundButtonArr[j].BackColor = Color.Red;
                 this.roundButtonArr[j].BevelDepth = 2;
                 this.roundButtonArr[j].BevelHeight = 4;
@@ -498,46 +484,46 @@ namespace Quarazo
                 this.roundButtonArr[j].Click += new EventHandler(this.roundButtonArr_Click);
                 // The Tag must be the array index, because the click handler shifts 1 by it to
                 // pick the cylinder bit.
-                this.roundButtonArr[j].Tag =(object) j;
+                this.roundButtonArr[j].Tag = j;
             }
             this.groupBox5.Controls.AddRange(this.roundButtonArr);
             for (int i = 0; i < this.labelArr.Length; i++)
             {
                 this.labelArr[i] = new Label();
                 this.labelArr[i].AutoSize = true;
-                this.labelArr[i].Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0xcc);
+                this.labelArr[i].Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
                 // Items 0..7 go in the left column and 8..15 in the right column, 44 px apart.
                 if (i < 8)
                 {
-                    this.labelArr[i].Location = new Point(1, 30 + (i * 0x2c));
+                    this.labelArr[i].Location = new Point(1, 30 + i * 44);
                 }
                 else
                 {
-                    this.labelArr[i].Location = new Point(210, 30 + ((i - 8) * 0x2c));
+                    this.labelArr[i].Location = new Point(210, 30 + (i - 8) * 44);
                 }
-                this.labelArr[i].Size = new Size(0x55, 0x10);
+                this.labelArr[i].Size = new Size(85, 16);
                 this.labelArr[i].BackColor = Color.White;
                 this.numericUpDownArr[i] = new NumericUpDown();
                 this.numericUpDownArr[i].BackColor = Color.Black;
                 this.numericUpDownArr[i].ForeColor = Color.Yellow;
                 this.numericUpDownArr[i].AutoSize = true;
                 this.numericUpDownArr[i].DecimalPlaces = 2;
-                this.numericUpDownArr[i].Font = new Font("Microsoft Sans Serif", 25f, FontStyle.Bold, GraphicsUnit.Point, 0xcc);
+                this.numericUpDownArr[i].Font = new Font("Microsoft Sans Serif", 25f, FontStyle.Bold, GraphicsUnit.Point, 204);
                 // This decimal has a scale of 2, so the increment is 0.02.
                 this.numericUpDownArr[i].Increment = new decimal(new int[] { 2, 0, 0, 0x20000 });
                 if (i < 8)
                 {
-                    this.numericUpDownArr[i].Location = new Point(0x58, 0x10 + (i * 0x2c));
+                    this.numericUpDownArr[i].Location = new Point(88, 16 + i * 44);
                 }
                 else
                 {
-                    this.numericUpDownArr[i].Location = new Point(0x13b, 0x10 + ((i - 8) * 0x2c));
+                    this.numericUpDownArr[i].Location = new Point(315, 16 + (i - 8) * 44);
                 }
                 // The maximum has a scale of 1, so it is 2.5. The minimum is 1, and the starting
                 // value below is 1.0.
-                this.numericUpDownArr[i].Maximum = new decimal(new int[] { 0x19, 0, 0, 0x10000 });
+                this.numericUpDownArr[i].Maximum = new decimal(new int[] { 25, 0, 0, 0x10000 });
                 this.numericUpDownArr[i].Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-                this.numericUpDownArr[i].Size = new Size(0x52, 0x23);
+                this.numericUpDownArr[i].Size = new Size(82, 35);
                 this.numericUpDownArr[i].TabIndex = i;
                 this.numericUpDownArr[i].Value = new decimal(new int[] { 10, 0, 0, 0x10000 });
                 // ValueChanged is attached after Value is set, so setting the start value here
@@ -545,7 +531,7 @@ namespace Quarazo
                 this.numericUpDownArr[i].ValueChanged += new EventHandler(this.numericUpDownArr_ValueChanged);
                 // The Tag must match the array index, because the handlers use it to index
                 // numericUpDownArr, akoefWork and Cmd14.
-                this.numericUpDownArr[i].Tag = (object) i;
+                this.numericUpDownArr[i].Tag = i;
                 this.numericUpDownArr[i].GotFocus += new EventHandler(this.numericUpDownArr_GotFocus);
                 this.numericUpDownArr[i].LostFocus += new EventHandler(this.numericUpDownArr_LostFocus);
             }
@@ -567,16 +553,16 @@ namespace Quarazo
             this.labelArr[15].Text = "> 13.1 ms";
             this.tabPageFT.Controls.AddRange(this.labelArr);
             this.tabPageFT.Controls.AddRange(this.numericUpDownArr);
-            for (int index = 0; index < 5; index++)
+            for (int row = 0; row < 5; row++)
             {
-                for (int num2 = 0; num2 < 8; num2++)
+                for (int column = 0; column < 8; column++)
                 {
-                    this.labelArrD[index, num2] = new Label();
-                    this.labelArrD[index, num2].BorderStyle = BorderStyle.Fixed3D;
-                    this.labelArrD[index, num2].Location = new Point(0x1e + (num2 * 50), 40 + (index * 40));
-                    this.labelArrD[index, num2].Size = new Size(30, 30);
-                    this.labelArrD[index, num2].BackColor = Color.LightGoldenrodYellow;
-                    this.groupBox14.Controls.Add(this.labelArrD[index, num2]);
+                    this.labelArrD[row, column] = new Label();
+                    this.labelArrD[row, column].BorderStyle = BorderStyle.Fixed3D;
+                    this.labelArrD[row, column].Location = new Point(30 + column * 50, 40 + row * 40);
+                    this.labelArrD[row, column].Size = new Size(30, 30);
+                    this.labelArrD[row, column].BackColor = Color.LightGoldenrodYellow;
+                    this.groupBox14.Controls.Add(this.labelArrD[row, column]);
                 }
             }
             // Row 0 of the grid serves as the legend: one colour and a number per cylinder, 1..8.
