@@ -18,32 +18,32 @@ namespace Quarazo
             // call.
             if (BrCyl == 0)
             {
-                MessageBox.Show(Languages[(int)SelLang, 47]);
+                MessageBox.Show(Languages[SelLang, 47]);
                 return false;
             }
             if (!FL_PowerSelect)
             {
-                MessageBox.Show(Languages[(int)SelLang, 48]);
+                MessageBox.Show(Languages[SelLang, 48]);
                 return false;
             }
             if (textBoxAutomobile.Text == "")
             {
-                MessageBox.Show(Languages[(int)SelLang, 77]);
+                MessageBox.Show(Languages[SelLang, 77]);
                 return false;
             }
             else if (textBoxModel.Text == "")
             {
-                MessageBox.Show(Languages[(int)SelLang, 78]);
+                MessageBox.Show(Languages[SelLang, 78]);
                 return false;
             }
             else if (textBoxEngineType.Text == "")
             {
-                MessageBox.Show(Languages[(int)SelLang, 81]);
+                MessageBox.Show(Languages[SelLang, 81]);
                 return false;
             }
             else if (comboBoxNozzles.Text == "")
             {
-                MessageBox.Show(Languages[(int)SelLang, 79]);
+                MessageBox.Show(Languages[SelLang, 79]);
                 return false;
             }
             return true;
@@ -177,7 +177,7 @@ namespace Quarazo
             if (!Check_Entered()) return;
             if (textBoxCarNumber.Text == "")
             {
-                MessageBox.Show(Languages[(int)SelLang, 80]);
+                MessageBox.Show(Languages[SelLang, 80]);
                 return;
             }
             // This reuses the vehicle-file dialog, so its filter, extension and file name are all
@@ -705,7 +705,7 @@ namespace Quarazo
             Alg_Step = 0;
             FL_StartAT = false;
             FL_StartAuto = false;
-            buttonSAutoTuning.Text = Languages[(int)SelLang, 30];
+            buttonSAutoTuning.Text = Languages[SelLang, 30];
             textBoxKoef.Text = Message;
         }
 

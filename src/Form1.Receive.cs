@@ -12,7 +12,7 @@ namespace Quarazo
         /// <summary>
         /// Polls the serial port, reassembles frames from the byte stream and applies each frame
         /// that passes its checksum to the form. Frame layout: a 0x55 sync byte, then command,
-        /// length, that many data bytes, and a checksum byte. Parser state (rrr, rrr2, CRCR,
+        /// length, that many data bytes, and a checksum byte. Parser state (RxState, RxDataPtr, CRCR,
         /// FL_FSYN, ReadPtr, WritePtr) lives in fields, so a frame split across calls continues on
         /// the next call.
         /// </summary>
@@ -65,29 +65,29 @@ namespace Quarazo
                     // WritePtr and ReadPtr advance without explicit wrapping, so the ring
                     // behaviour comes from their type and the size of RecBufWork. The bytes copied
                     // in one call must not overtake ReadPtr.
-                    RecBufWork[(int)WritePtr] = RecBuf[i];
+                    RecBufWork[WritePtr] = RecBuf[i];
                     WritePtr++;
                 }
 
 
-                // Parses every byte received so far. When a frame is incomplete, rrr keeps its
+                // Parses every byte received so far. When a frame is incomplete, RxState keeps its
                 // state until more bytes arrive.
                 while (ReadPtr != WritePtr)
                 {
-                    RXValue = RecBufWork[(int)ReadPtr];
+                    RXValue = RecBufWork[ReadPtr];
                     ReadPtr++;
 
                     /*Transform CommByte into Frame*/
 
 
-                    if (RXValue == 0x55)
+                    if (RXValue == Synchro)
                     {
                         // First 0x55: remember it and skip the byte. The next byte decides whether
                         // it was a sync or an escape.
                         if (!FL_FSYN)
                         {
                             FL_FSYN = true;
-                            aa++;
+                            RxByteCnt++;
                             continue;
                         }
                         else
@@ -104,7 +104,7 @@ namespace Quarazo
                         // falls through to case 1.
                         if (FL_FSYN)
                         {
-                            rrr = 1;
+                            RxState = 1;
                             CRCR = 0;
                             DataRdy = false;
                         }
@@ -113,33 +113,33 @@ namespace Quarazo
 
                     // States: 1 = command, 2 = length, 3 = data, 4 = checksum. Any other value
                     // drops bytes until the next sync.
-                    switch (rrr)
+                    switch (RxState)
                     {
                         case 1:
                             Rx_Cmd = RXValue;
-                            rrr++;
+                            RxState++;
                             CRCR += RXValue;
                             break;
                         case 2:
                             MSGLenght = RXValue;
                             MSGLenght2 = RXValue;
-                            rrr++;
+                            RxState++;
 
                             // With a zero length the data state is skipped, so the next byte is
                             // read as the checksum.
                             if (MSGLenght == 0)
                             {
-                                rrr++;
+                                RxState++;
                             }
                             CRCR = (byte)(CRCR + RXValue);
-                            // rrr2 indexes RecBufData, and nothing here bounds the length byte
+                            // RxDataPtr indexes RecBufData, and nothing here bounds the length byte
                             // against that buffer's size.
-                            rrr2 = 0;
+                            RxDataPtr = 0;
                             break;
                         case 3:
-                            RecBufData[rrr2] = RXValue;
+                            RecBufData[RxDataPtr] = RXValue;
                             CRCR = (byte)(CRCR + RXValue);
-                            rrr2++;
+                            RxDataPtr++;
                             // MSGLenght counts down to the checksum, while MSGLenght2 keeps the
                             // original length so the handlers can tell short frames from long
                             // ones.
@@ -147,7 +147,7 @@ namespace Quarazo
 
                             if (MSGLenght == 0)
                             {
-                                rrr++;
+                                RxState++;
                             }
                             break;
                         case 4:
@@ -155,7 +155,7 @@ namespace Quarazo
                             // command, length and data. Example: command 0x84 plus length 0x14
                             // gives sum 0x98, and ~0x98 + 1 = 0x68 is expected.
                             CRCR = (byte)~CRCR;
-                            CRCR = (byte)(CRCR + 1);
+                            CRCR++;
 
                             // A frame whose checksum does not match is dropped without any reply.
                             if (CRCR == RXValue)
@@ -192,20 +192,20 @@ namespace Quarazo
                                             labelTempPr.Text = SetMinMaxTemp(RecBufData[1], abTemp2, atTemp2);
                                         }
 
-                                        // TempTemp is clamped to 0..100 because it drives
+                                        // CalcTemp is clamped to 0..100 because it drives
                                         // trackBarTempSwitch.Value, and a value outside the track
                                         // bar's range would throw.
-                                        if (TempTemp < 0)
+                                        if (CalcTemp < 0)
                                         {
-                                            TempTemp = 0;
+                                            CalcTemp = 0;
                                         }
 
-                                        if (TempTemp > 100)
+                                        if (CalcTemp > 100)
                                         {
-                                            TempTemp = 100;
+                                            CalcTemp = 100;
                                         }
 
-                                        trackBarTempSwitch.Value = (int)TempTemp;
+                                        trackBarTempSwitch.Value = (int)CalcTemp;
                                         Timer_TempPr = 0;
                                         break;
                                     case 0x82:
@@ -421,7 +421,7 @@ namespace Quarazo
                                             {
                                                 roundButtonPetrol.BackColor = Color.Red;
 
-                                                if ((br1 & 0x04) == 0)
+                                                if ((Blink_Cnt & 0x04) == 0)
                                                 {
                                                     roundButtonGAS.BackColor = Form.DefaultBackColor;
                                                 }
@@ -738,7 +738,7 @@ namespace Quarazo
                                         }
 
                                         // Bits 0..2 of byte 18 light 0..4 quarter lamps. Value 1
-                                        // makes the first lamp blink using br1 bit 2.
+                                        // makes the first lamp blink using Blink_Cnt bit 2.
                                         if (MSGLenght2 >= 19)
                                         {
                                             byte aac;
@@ -755,7 +755,7 @@ namespace Quarazo
                                                     pictureBoxFourFour.Image = Resources.Yellow_Offs;
                                                     break;
                                                 case 1:
-                                                    if ((br1 & 0x04) == 0)
+                                                    if ((Blink_Cnt & 0x04) == 0)
                                                     {
                                                         pictureBoxOneFour.Image = Resources.Yellow_Offs;
                                                     }
@@ -811,7 +811,7 @@ namespace Quarazo
                                                     pictureBoxBENZINLevel.Image = Resources.Red_Ons;
                                                     break;
                                                 case 3:
-                                                    if ((br1 & 0x04) == 0)
+                                                    if ((Blink_Cnt & 0x04) == 0)
                                                     {
                                                         pictureBoxGASLevel.Image = Resources.Green_Offs;
                                                     }
@@ -955,7 +955,7 @@ namespace Quarazo
                                                 }
 
                                                 akoefWork[i] = RecBufData[i + 1];
-                                                numericUpDownArr[i].Value = (decimal)(float)HextoOne(akoefWork[i]);
+                                                numericUpDownArr[i].Value = (decimal)HextoOne(akoefWork[i]);
                                             }
 
                                             checkedListBox4.SetItemCheckState(DrivingMode, CheckState.Checked);
@@ -1134,7 +1134,7 @@ namespace Quarazo
                                             RecBufData[0] = 0;
                                         }
 
-                                        numericUpDownPPH.Value = (decimal)RecBufData[0];
+                                        numericUpDownPPH.Value = RecBufData[0];
 
                                         FL_DonotSend_NUDPPH = false;
                                         break;
@@ -1478,7 +1478,7 @@ namespace Quarazo
                                             RecBufData[0] = 127;
                                         }
                                         Multiplier = 0.0627450980392156862745098039M
-                                            + 0.0000497976968565203859321506M * (127M - (decimal)RecBufData[0]);
+                                            + 0.0000497976968565203859321506M * (127M - RecBufData[0]);
                                         break;
                                     case 0x9D:
                                         groupBoxOverlap.Visible = true;
@@ -1517,19 +1517,19 @@ namespace Quarazo
                                 }//end collect command !DataRdy
                             }//end collect command CRC
 
-                            // rrr keeps the value 4 after the checksum, so later bytes reach the
+                            // RxState keeps the value 4 after the checksum, so later bytes reach the
                             // default case and are dropped until the next sync.
                             break;
 
                         default:
                             // Any byte outside a frame parks the parser until the next sync.
-                            rrr = 0;
+                            RxState = 0;
 
                             break;
 
                     }//end detection frame
 
-                    aa++;
+                    RxByteCnt++;
                 }//end collect frame
             }//end collect RX buf
 

@@ -274,7 +274,7 @@ namespace Quarazo
                                                      {0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33},
                                                      {0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33,0x33}};
 
-        double TempTemp = 0; // CALC 2ST TEMP VALUE
+        double CalcTemp = 0; // CALC 2ST TEMP VALUE
 
         private byte[] TxBuf = new byte[256];             // TX buffer
         private byte[] RecBuf = new byte[256];            // RX buffer
@@ -290,8 +290,8 @@ namespace Quarazo
         
         private byte WritePtr = 0;
         private byte ReadPtr = 0;
-        private byte rrr = 0;
-        private byte br1 = 0;
+        private byte RxState = 0;
+        private byte Blink_Cnt = 0;
         private byte br2 = 0;
         private byte Timer1_Sec = 0;
 
@@ -303,7 +303,7 @@ namespace Quarazo
         private byte SWVers = 0;
         private byte HWVers = 0;
 
-        private byte rrr2 = 0;
+        private byte RxDataPtr = 0;
         private byte CRCR = 0;
         private byte Rx_Cmd = 0;
         private byte MSGLenght = 0;
@@ -419,7 +419,7 @@ namespace Quarazo
         private int MBX = 0;
         private int MBY = 0;
 
-        private float aa = 0;       // ploha bodu
+        private float RxByteCnt = 0;       // bytes parsed
 
         private bool FL_FSYN = false;
 
@@ -450,28 +450,28 @@ namespace Quarazo
         {
               // Power per cylinder chooses the curve family: below 20 uses S, 20–32 uses M, above
               // 32 uses L. The checkbox forces 33, so it always selects L.
-              int System = (int)(PowerHP / BrCyl);
+              int PowerPerCyl = PowerHP / BrCyl;
 
               float SelKoef = HextoOne(akoefWork[Benzin_CK]);
 
               if (checkBoxFG.Checked == true)
               {
-                  System = 33;
+                  PowerPerCyl = 33;
               }
 
-              if (System < 20)
+              if (PowerPerCyl < 20)
               {
                   LowRange = H_Range;
                   HighRange = 1.8f;
                   CarType = 0;
               }
-              if ((System >= 20) && (System <= 32))
+              if ((PowerPerCyl >= 20) && (PowerPerCyl <= 32))
               {
                   LowRange = 1.5f;
                   HighRange = 2.1f;
                   CarType = 1;
               }          
-              if (System > 32) 
+              if (PowerPerCyl > 32) 
               {
                   LowRange = 1.9f;
                   HighRange = 2.5f;
@@ -600,7 +600,7 @@ namespace Quarazo
                             Fail(Languages[SelLang, 45]);
                         }
                         else
-                        if (TempTemp < 50)
+                        if (CalcTemp < 50)
                         {
                             Fail(Languages[SelLang, 49]);
                         }
@@ -654,11 +654,11 @@ namespace Quarazo
                                 // New factor = petrol time / gas time × current factor. For
                                 // example 120 / 100 × 1.20 = 1.44, stored as byte 56, and the
                                 // result is held between 1.0 and 2.5.
-                                decimal kkk = (decimal)(InjBenzin / (decimal)BenzinT_Old);
-                                kkk *= (decimal)(HextoOne(akoefWork[Benzin_CK]));
-                                if (kkk > 2.5m) kkk = 2.5m;
-                                if (kkk < 1.0m) kkk = 1.0m;
-                                akoefWork[Benzin_CK] = OnetoHex(kkk);
+                                decimal NewKoef = InjBenzin / (decimal)BenzinT_Old;
+                                NewKoef *= (decimal)HextoOne(akoefWork[Benzin_CK]);
+                                if (NewKoef > 2.5m) NewKoef = 2.5m;
+                                if (NewKoef < 1.0m) NewKoef = 1.0m;
+                                akoefWork[Benzin_CK] = OnetoHex(NewKoef);
                             }
                             
                             // Neighbouring slots copy the new value, so the curve stays flat
@@ -798,7 +798,7 @@ namespace Quarazo
             BenzinT_Old = InjBenzin;
         }
 
-        // CULCULATE MILIVOLTS
+        // TEMPERATURE TO SENSOR BYTE
          public byte SetTByte(byte TTemp, byte[] abTemp, short[] atTemp)
          {
              byte index = 0;
@@ -846,17 +846,17 @@ namespace Quarazo
              MintTemp = atTemp[index - 1];
              MaxtTemp = atTemp[index];
 
-             TempTemp = Math.Round(MaxtTemp - ((float)(Tempr - MinbTemp) / (float)(MaxbTemp - MinbTemp)) * (MaxtTemp - MintTemp));
+             CalcTemp = Math.Round(MaxtTemp - ((float)(Tempr - MinbTemp) / (float)(MaxbTemp - MinbTemp)) * (MaxtTemp - MintTemp));
 
              // Results outside −29…125 are shown as "-" instead of a number.
-             if ((TempTemp < -29) || (TempTemp > 125))
+             if ((CalcTemp < -29) || (CalcTemp > 125))
              {
                  return "-";
              }
              else
              {
-                 string TTT = Convert.ToString(TempTemp);
-                 len = TTT.Length;
+                 string TempText = Convert.ToString(CalcTemp);
+                 len = TempText.Length;
 
                  // Keeps at most 4 characters of the number before the unit.
                  if (len > 4)
@@ -864,7 +864,7 @@ namespace Quarazo
                      len = 4;
                  }
 
-                 return (TTT.Substring(0, len) + "°C");
+                 return (TempText.Substring(0, len) + "°C");
              }
          }
     }

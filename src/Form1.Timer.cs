@@ -16,15 +16,15 @@ namespace Quarazo
             Timer1_Sec++;
             Invalidate();
 
-            br1 = (byte)(br1 + 1);
-            br2 = (byte)(br2 + 1);
-            Cnt_Comm = (byte)(Cnt_Comm + 1);
+            Blink_Cnt++;
+            br2++;
+            Cnt_Comm++;
 
             // Counts down to zero and then re-requests with Cmd18; for SWVers above 64 it reloads
             // to 40, so the request keeps repeating every 40 ticks.
             if (ReadTable_TimeOut > 0)
             {
-                ReadTable_TimeOut = (byte)(ReadTable_TimeOut - 1);
+                ReadTable_TimeOut--;
                 if (ReadTable_TimeOut == 0)
                 {
                     if (SWVers > 64)
@@ -47,7 +47,7 @@ namespace Quarazo
                     // Maps 0..6000 RPM across the grid width past the row headers; the -8 centres
                     // the 16-pixel marker. Example: width 660, headers 60, RPM 3000 gives 300+60-8
                     // = 352.
-                    MBX = (int)((dataGridView1.Size.Width - dataGridView1.RowHeadersWidth) / 6000f * (float)RPM) + dataGridView1.RowHeadersWidth - 8;
+                    MBX = (int)((dataGridView1.Size.Width - dataGridView1.RowHeadersWidth) / 6000f * RPM) + dataGridView1.RowHeadersWidth - 8;
                     if (MBX > (dataGridView1.Size.Width - 16))
                         MBX = dataGridView1.Size.Width - 16;
                     // InjBenz is clamped to 16 so the row index stays within the 17 vertical bands
@@ -57,7 +57,7 @@ namespace Quarazo
                     if (InjBenz == 0)
                         MBY = dataGridView1.ColumnHeadersHeight - 8;
                     else
-                        MBY = (int)(dataGridView1.Size.Height / 17f * (float)(InjBenz)) + 4;
+                        MBY = (int)(dataGridView1.Size.Height / 17f * InjBenz) + 4;
                     if (MBY > (dataGridView1.Size.Height - 16))
                         MBY = dataGridView1.Size.Height - 16;
                     MBrc.X = MBX;
@@ -68,7 +68,7 @@ namespace Quarazo
             }
             if (TimeOutLoad > 0)
             {
-                TimeOutLoad = (byte)(TimeOutLoad - 1);
+                TimeOutLoad--;
                 if (TimeOutLoad == 0)
                 {
                     FL_Load = false;
@@ -76,7 +76,7 @@ namespace Quarazo
                 }
             }
             
-            if (TimeOutBoot > 0) TimeOutBoot = (byte)(TimeOutBoot - 1);
+            if (TimeOutBoot > 0) TimeOutBoot--;
             if (FL_StartBoot)
             {
                 // While not yet connected, the "boot" request is resent only on even ticks, which
@@ -111,56 +111,56 @@ namespace Quarazo
             {
                 if (Timer_Overlap == 1)
                     TX_ISR(Cmd28);
-                Timer_Overlap = (byte)(Timer_Overlap - 1);
+                Timer_Overlap--;
             }
             if (Timer_PWM > 0)
             {
                 if (Timer_PWM == 1)
                     TX_ISR(Cmd29);
-                Timer_PWM = (byte)(Timer_PWM - 1);
+                Timer_PWM--;
             }
             if (Timer_TimeCyl > 0)
             {
                 if (Timer_TimeCyl == 1)
                     TX_ISR(Cmd25);
-                Timer_TimeCyl = (byte)(Timer_TimeCyl - 1);
+                Timer_TimeCyl--;
             }
             if (Timer_RPMPtoG > 0)
             {
                 if (Timer_RPMPtoG == 1)
                     TX_ISR(Cmd24);
-                Timer_RPMPtoG = (byte)(Timer_RPMPtoG - 1);
+                Timer_RPMPtoG--;
             }
             if (Timer_RPMGtoP > 0)
             {
                 if (Timer_RPMGtoP == 1)
                     TX_ISR(Cmd1D);
-                Timer_RPMGtoP = (byte)(Timer_RPMGtoP - 1);
+                Timer_RPMGtoP--;
             }
             if (Timer_StartPulse > 0)
             {
                 if (Timer_StartPulse == 1)
                     TX_ISR(Cmd26);
-                Timer_StartPulse = (byte)(Timer_StartPulse - 1);
+                Timer_StartPulse--;
             }
             if (Timer_SecPPH > 0)
             {
                 if (Timer_SecPPH == 1)
                     TX_ISR(Cmd20);
-                Timer_SecPPH = (byte)(Timer_SecPPH - 1);
+                Timer_SecPPH--;
             }
 
             if (Timer_MilSecPPH > 0)
             {
                 if (Timer_MilSecPPH == 1)
                     TX_ISR(Cmd21);
-                Timer_MilSecPPH = (byte)(Timer_MilSecPPH - 1);
+                Timer_MilSecPPH--;
             }
             if (Timer_SensorLevel > 0)
             {
                 if (Timer_SensorLevel == 1)
                     TX_ISR(Cmd22);
-                Timer_SensorLevel = (byte)(Timer_SensorLevel - 1);
+                Timer_SensorLevel--;
             }
 
             if (Timer_Koef > 0)
@@ -176,30 +176,30 @@ namespace Quarazo
                         akoefWork[Benzin_CK - 1] = akoefWork[Benzin_CK];
                     Reload_NUD();
                 }
-                Timer_Koef = (byte)(Timer_Koef - 1);
+                Timer_Koef--;
             }
 
             if (Timer_DcoldDwarm > 0)
             {
                 if (Timer_DcoldDwarm == 1)
                     SendDcoldDwarm();
-                Timer_DcoldDwarm = (byte)(Timer_DcoldDwarm - 1);
+                Timer_DcoldDwarm--;
             }
 
             if (Timer_PressPr > 0)
             {
                 if (Timer_PressPr == 1)
                     TX_ISR(Cmd15);
-                Timer_PressPr = (byte)(Timer_PressPr - 1);
+                Timer_PressPr--;
             }
             if (Timer_TempPr > 0)
             {
                 if (Timer_TempPr == 1)
                     SendTempPr();
-                Timer_TempPr = (byte)(Timer_TempPr - 1);
+                Timer_TempPr--;
             }
-            if (Alg_Timeout > 0) Alg_Timeout = (byte)(Alg_Timeout - 1);
-            if (Alg_Delay > 0) Alg_Delay = (byte)(Alg_Delay - 1);
+            if (Alg_Timeout > 0) Alg_Timeout--;
+            if (Alg_Delay > 0) Alg_Delay--;
 
             if (FL_Valid_COM && (!FL_PortBusy) && FL_Connected)
             {
