@@ -14,7 +14,7 @@ namespace Quarazo
     {
         /// <summary>
         /// Runs once, before the first instance of Form1 is created or any static member is used.
-        /// It sets the shared tables and flags that every instance and static member relies on. An
+        /// It fills the shared text table that every instance and static member relies on. An
         /// exception thrown here surfaces as a TypeInitializationException and leaves the type
         /// unusable for the rest of the process.
         /// </summary>
@@ -29,7 +29,10 @@ namespace Quarazo
             // real value that gets displayed as blank, not a missing entry. Strings containing
             // "\r\n" are meant to break across two lines on a label, so callers should pass them
             // through unchanged. "\\" in a literal is a single backslash in the shown text.
-            var languages = new[,]
+            // The row order here is the language order. The first row is index 0, the second is
+            // index 1, and so on through the eighth at index 7. Reordering rows changes which
+            // language each stored or selected index picks.
+            Languages = new[,]
             {
                 {"Обороти", "Бенз. време (ms)", "Газ. време (ms)", "Ламбда сонда(V)", "Т.изпарител [°C]", "Т.рейка [°C]", "Налягане Газ", "Вакуум", "Диф. налягане", "Станд. настр.", "ГАЗ", "Бензин", "Принудително ГАЗ", "Настройки", "Комуникация", "Версия на софтуера", "Версия на хардуера", "Превкл. студен двигател", "Превкл. горещ двигател", "Налягане на превключване", "Температура на превключване", "Темп. датчик", "Мощност", "Бр. цилиндри", "Настройки", "Самонастройка", "Фина настр.", "Диагностика", "База данни", "Настройка", "Старт автом. настр.", "Стоп автом. настр.", "Запис", "Режим на шофиране", "Икономичен", "Нормален", "Спортен", "Поединично превключване на цилиндри", "Налягане", "Клапан ГАЗ", "Посл. Бензинови инжектори", "Искате ли да се запишат стандартни настройки", "Дюзите са големи", "Дюзите са малки", "Грешка", "Ниски обороти", "Грешка", "Изберете брой цилиндри", "Изберете мощност", "Ниска температура, проверете избрания температурен датчик", "Превключете на бензин", "Моля изчакайте", "Преди да стартирате автоматична самонастройка моля изключете всички консуматори(климатик, отопление, фарове и др.)Задръжте оборотите на 3000 и натиснете бутона Старт",
                 "Език", "Брой цилиндри", "Ниско налягане на Газта", "Автоматичната настройка е прекратена", "Вид гориво", "Данни за автомобил", "Автомобил", "Модел", "Двигател", "Год. на произв.", "Дюзи", "Изпарител", "Инжектори", "Данни за клиента", "Клиент", "Номер на автомобил", "Номер на двигател", "Километри", "Дата на монтажа", "Запис автомобил", "Зареждане данни", "Зареждане в ECU", "Запис клиент", "Зареждане клиент", "Моля въведете името на автомобила", "Моля въведете модела на автомобила", "Моля изберете размера на дюзите", "Моля въведете номера на автомобила", "Моля въведете Двигател", "Данните са записани в контролера", "Не може да се осъществи връзка с контролера",
@@ -72,29 +75,6 @@ namespace Quarazo
                 "Dil", "Silindir", "Gaz-dusuk basınc ", "Otomatik ayar iptal edildi", "Yakıt tipi", "Oto bilgileri", "Otomobil", "Model", "Motor tipi", "Yil", "Enjektor memeleri", "Regulator", "Enjektor", "Musteri bilgileri", "Musteri adi", "Arac plakasi", "Motor no", "Kilometre", "Montaj tarihi", "Oto data", "Oto bilgilerini yukle", "ECU ye yukle", "Musteri data", "Musteri data yukle", "Otomobil markasi girin", "Otomobil modeli girin", "Lutfen enjektor memesi secin", "Lutfen arac plakası girin", "Lutfen motor tipi girin ", "Bilgiler ecu ye yuklendi", "Baglantı hatası",
                 "Map", "Map ı kullan", "Range", "Mode", "Tam deger", "Çizgisel", "Oran ", "Map ayarlama", "Full group", "", "Gaz dan benzine gecis devri ", "Kapat", "Kesme den sonra benzin donusu", "Es zamanli olarak benzinden gaza gec ", "İleri 1", "Degistir", "Map ı hesapla", "Elle ayar", "0-90 ohm", "AI300/1050", "Standart olmayan", "Standart olmayan ters", "Rezerve sensor", "30 kohm-100 ohm", "", "", "Seviye sensoru tipi", "Seviye degeri", "Rezerv", "Su anki seviye degeri", "İleri 2", "Kesme zamanı (saniye)", "Kesme anında gaz enjektorunun minimum acilis zamanı(ms)", "Basinc sensoru tipi", "Benzin den gaza gecis devri", "Benzin zamanı\r\nbenzinde", "Benzin zamanı\r\ngazda", "Gaz enjektor nabzını baslat", "Silindir gecis zamanı", "Cakısma zamanı", "Tutma katsayısı", "İleri 3", "Aku voltaji", "Kurulum", "Ekleme", "Ayarlar", "Donusum", "Ek.1", "Ek.2", "", "", "", "", "", "", ""
             }};
-            // Published only after the whole array is built, so anything reading Languages sees
-            // every row complete. The row order here is the language order. The first row is index
-            // 0, the second is index 1, and so on through the eighth at index 7. Reordering rows
-            // changes which language each stored or selected index picks.
-            Languages = languages;
-            // Fixed 256-byte buffer (0x100), allocated once and shared through the static field.
-            // Any code writing into it must keep its offsets within 0..255, or it will get an
-            // IndexOutOfRangeException. Because the array is never reallocated here, data left
-            // from an earlier use stays in it until overwritten.
-            RecBufData = new byte[0x100];
-            // Index 0 selects the first row of Languages, so the form starts in that language
-            // until SelLang is changed. Any value assigned later must lie in
-            // 0..Languages.GetLength(0) - 1, which is 0..7 with the eight rows shown. Otherwise,
-            // indexing the table throws.
-            SelLang = 0;
-            // Starts false, so no port is treated as busy before any communication has begun.
-            FL_PortBusy = false;
-            // Starts false, so no COM port counts as valid until code elsewhere sets it.
-            FL_Valid_COM = false;
-            SLanguage = null;
-            // SLanguage and SPort start as null. Code reading them before they are assigned has to
-            // handle null rather than assume a value is present.
-            SPort = null;
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Quarazo
         /// This is a single static buffer shared by every Form1 instance and by any other class
         /// that reaches it through Form1.
         /// </summary>
-        public static byte[] RecBufData = new byte[196];
+        public static byte[] RecBufData = new byte[256];
 
         /// <summary>
         /// This is the row of Languages used for every translated text. It starts at 0 and keeps
