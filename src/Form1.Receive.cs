@@ -490,8 +490,8 @@ namespace Quarazo
                                         // "-".
                                         if (RecBufData[10] != PB1_Old)
                                         {
-                                            double aK37 = RecBufData[10] * 3d / 255d;
-                                            s = Convert.ToString(aK37);
+                                            double Pressure = RecBufData[10] * 3d / 255d;
+                                            s = Convert.ToString(Pressure);
                                             len = s.Length;
                                             if (len > 4)
                                             {
@@ -526,11 +526,11 @@ namespace Quarazo
 
                                         if (RecBufData[9] != PB2_Old)
                                         {
-                                            double aK37 = RecBufData[9] * 3d / 255d - 1d;
-                                            s = Convert.ToString(aK37);
+                                            double Pressure = RecBufData[9] * 3d / 255d - 1d;
+                                            s = Convert.ToString(Pressure);
                                             len = s.Length;
 
-                                            if (aK37 >= 0)
+                                            if (Pressure >= 0)
                                             {
                                                 if (len > 4)
                                                 {
@@ -583,8 +583,8 @@ namespace Quarazo
 
                                         if (RecBufData[11] != PB3_Old)
                                         {
-                                            double aK37 = RecBufData[11] * 3d / 255d;
-                                            s = Convert.ToString(aK37);
+                                            double Pressure = RecBufData[11] * 3d / 255d;
+                                            s = Convert.ToString(Pressure);
                                             len = s.Length;
                                             if (len > 4)
                                             {
@@ -741,12 +741,11 @@ namespace Quarazo
                                         // makes the first lamp blink using Blink_Cnt bit 2.
                                         if (MSGLenght2 >= 19)
                                         {
-                                            byte aac;
-                                            aac = (byte)(RecBufData[18] & 7);
+                                            byte LampBits = (byte)(RecBufData[18] & 7);
 
 
 
-                                            switch (aac)
+                                            switch (LampBits)
                                             {
                                                 case 0:
                                                     pictureBoxOneFour.Image = Resources.Yellow_Offs;
@@ -795,8 +794,8 @@ namespace Quarazo
 
                                             // The top two bits of byte 18 set the gas and petrol
                                             // lamps. Value 3 makes the gas lamp blink.
-                                            aac = (byte)(RecBufData[18] >> 6);
-                                            switch (aac)
+                                            LampBits = (byte)(RecBufData[18] >> 6);
+                                            switch (LampBits)
                                             {
                                                 case 0:
                                                     pictureBoxGASLevel.Image = Resources.Green_Offs;
