@@ -12,7 +12,7 @@ namespace Quarazo.Tests
     public class EcuTests
     {
         [Fact]
-        public void J3_ConnectReadsVersionsCoefficientsSettingsAndMap()
+        public void ConnectReadsVersionsCoefficientsSettingsAndMap()
         {
             using (new Ecu())
             {
@@ -52,7 +52,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J4_LiveDataValuesLampsCylindersSequenceAndMarker()
+        public void LiveDataValuesLampsCylindersSequenceAndMarker()
         {
             using (new Ecu())
             {
@@ -95,7 +95,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J15_LoadToEcuSendsTheFileAndReportsDoneOrTimeOut()
+        public void LoadToEcuSendsTheFileAndReportsDoneOrTimeOut()
         {
             using (Ecu ecu = new Ecu())
             {

@@ -12,7 +12,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J14_VehicleFileValidatesSavesAndLoadsBack()
+        public void VehicleFileValidatesSavesAndLoadsBack()
         {
             Ui.Run(() =>
             {

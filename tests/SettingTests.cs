@@ -11,7 +11,7 @@ namespace Quarazo.Tests
         static CheckBox Check(Form1 form, string name) { return Ui.Get<CheckBox>(form, name); }
 
         [Fact]
-        public void J7_SwitchoverSettingsReachTheEcu()
+        public void SwitchoverSettingsReachTheEcu()
         {
             using (new Ecu())
             {
@@ -43,7 +43,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J8_SetupSettingsReachTheEcu()
+        public void SetupSettingsReachTheEcu()
         {
             using (new Ecu())
             {
@@ -78,7 +78,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J9_AdvancedSettingsAndCalibrationReachTheEcu()
+        public void AdvancedSettingsAndCalibrationReachTheEcu()
         {
             using (new Ecu())
             {

@@ -10,7 +10,7 @@ namespace Quarazo.Tests
         static string SettingsFile { get { return Path.Combine(Application.StartupPath, "Quarazo.txt"); } }
 
         [Fact]
-        public void J1_StartReadsPortAndLanguage_WarnsOfUnlistedPort_SavesOnClose()
+        public void StartReadsPortAndLanguage_WarnsOfUnlistedPort_SavesOnClose()
         {
             Ui.Run(() =>
             {
@@ -36,7 +36,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J2_SettingsDialogPicksListedPortAndLanguage()
+        public void SettingsDialogPicksListedPortAndLanguage()
         {
             using (new Ecu())
             {
@@ -76,7 +76,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J17_SectionButtonsBringTheirPageForward()
+        public void SectionButtonsBringTheirPageForward()
         {
             Ui.Run(() =>
             {

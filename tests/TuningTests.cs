@@ -13,7 +13,7 @@ namespace Quarazo.Tests
         static readonly Color GasGreen = Color.FromArgb(0, 192, 0);
 
         [Fact]
-        public void J5_FuelButtonsSwitchGasPetrolAndForcedGas()
+        public void FuelButtonsSwitchGasPetrolAndForcedGas()
         {
             using (new Ecu())
             {
@@ -43,7 +43,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J6_CylinderAndGasValveButtonsToggleTheirBit()
+        public void CylinderAndGasValveButtonsToggleTheirBit()
         {
             using (new Ecu())
             {
@@ -69,7 +69,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J10_AutotuningFindsTheCoefficientThenCurveAndMap()
+        public void AutotuningFindsTheCoefficientThenCurveAndMap()
         {
             using (new Ecu())
             {
@@ -152,7 +152,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J11_DrivingModePickLoadsItsRowAndSaveWritesTheBlock()
+        public void DrivingModePickLoadsItsRowAndSaveWritesTheBlock()
         {
             using (new Ecu())
             {
@@ -179,7 +179,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J12_ManualTuningStepsTheCurrentSlot()
+        public void ManualTuningStepsTheCurrentSlot()
         {
             using (new Ecu())
             {
@@ -213,7 +213,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J13_MapEditRecordCalculateAndMarker()
+        public void MapEditRecordCalculateAndMarker()
         {
             using (new Ecu())
             {
@@ -288,7 +288,7 @@ namespace Quarazo.Tests
         }
 
         [Fact]
-        public void J16_DefaultsAskThenRestoreMapAndSettings()
+        public void DefaultsAskThenRestoreMapAndSettings()
         {
             using (new Ecu())
             {
